@@ -1,0 +1,711 @@
+using System;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Repository;
+
+namespace Win.Presentation
+{
+    partial class MainForm
+    {
+        private DevExpress.XtraEditors.TextEdit txtIconLeft;
+        private DevExpress.XtraEditors.TextEdit txtIconTop;
+        private DevExpress.XtraEditors.SimpleButton btnUndo;
+        private DevExpress.XtraEditors.SimpleButton btnRedo;
+        private DevExpress.XtraEditors.SimpleButton btnPaste;
+        private System.Windows.Forms.ToolStripMenuItem gridToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem frontViewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem page1ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem page2ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem backViewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem;
+        private DevExpress.XtraEditors.CheckEdit cbInvitationCard;
+        private DevExpress.XtraEditors.SimpleButton btnSheetInside2;
+        private DevExpress.XtraEditors.SimpleButton btnSheetInside1;
+        private DevExpress.XtraEditors.SimpleButton btnSheetBack;
+        private DevExpress.XtraEditors.SimpleButton btnSheetFront;
+        private DevExpress.XtraEditors.CheckEdit cbGrid;
+        private DevExpress.XtraEditors.TextEdit txtShapeLeft;
+        private DevExpress.XtraEditors.TextEdit txtShapeTop;
+        private DevExpress.XtraEditors.SpinEdit seZoom;
+        private DevExpress.XtraEditors.PanelControl pnlPanelVerticalScale;
+        private DevExpress.XtraEditors.PanelControl pnlPanelHorizontalScale;
+        private DevExpress.XtraEditors.VScrollBar vScrollBar1;
+        private DevExpress.XtraEditors.HScrollBar hScrollBar1;
+        private DevExpress.XtraEditors.PanelControl pnlMain;
+        private bool _handleEvent = false;
+
+        #region Actions
+
+        private void MoveUpAction()
+        {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
+            if (Common.Context.SelectedEcardObject != null)
+            {
+                Common.Context.SelectedEcardObject.Top = Common.Context.SelectedEcardObject.Top - 1;
+                _handleEvent = false;
+                txtIconTop.Text = Common.Context.SelectedEcardObject.Top.ToString();
+                txtShapeTop.Text = Common.Context.SelectedEcardObject.Top.ToString();
+                _handleEvent = true;
+                PnlMainRefresh();
+            }
+            pnlMain.Select(); pnlMain.Focus();
+        }
+
+        private void MoveDownAction()
+        {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
+            if (Common.Context.SelectedEcardObject != null)
+            {
+                Common.Context.SelectedEcardObject.Top = Common.Context.SelectedEcardObject.Top + 1;
+                _handleEvent = false;
+                txtIconTop.Text = Common.Context.SelectedEcardObject.Top.ToString();
+                txtShapeTop.Text = Common.Context.SelectedEcardObject.Top.ToString();
+                _handleEvent = true;
+                PnlMainRefresh();
+            }
+            pnlMain.Select(); pnlMain.Focus();
+        }
+
+        private void MoveLeftAction()
+        {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
+            if (Common.Context.SelectedEcardObject != null)
+            {
+                Common.Context.SelectedEcardObject.Left = Common.Context.SelectedEcardObject.Left - 1;
+                _handleEvent = false;
+                txtIconLeft.Text = Common.Context.SelectedEcardObject.Left.ToString();
+                txtShapeLeft.Text = Common.Context.SelectedEcardObject.Left.ToString();
+                _handleEvent = true;
+                PnlMainRefresh();
+            }
+            pnlMain.Select(); pnlMain.Focus();
+        }
+
+        private void MoveRightAction()
+        {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
+            if (Common.Context.SelectedEcardObject != null)
+            {
+                Common.Context.SelectedEcardObject.Left = Common.Context.SelectedEcardObject.Left + 1;
+                _handleEvent = false;
+                txtIconLeft.Text = Common.Context.SelectedEcardObject.Left.ToString();
+                txtShapeLeft.Text = Common.Context.SelectedEcardObject.Left.ToString();
+                _handleEvent = true;
+                PnlMainRefresh();
+            }
+            pnlMain.Select(); pnlMain.Focus();
+        }
+
+        private void ChangeSheetMode()
+        {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
+            if (cbInvitationCard.Checked)
+            {
+                if (MessageBox.Show("Page #2 and #4 will be removed.\nAre you sure you want to proceed?",
+                    "Change to Invitation Card", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
+                    if (Common.Context.SelectedSheet == DataContract.SheetEnum.Page1 || Common.Context.SelectedSheet == DataContract.SheetEnum.BackView)
+                    {
+                        Common.Context.SelectedSheet = DataContract.SheetEnum.FrontView;
+                    }
+                }
+                else
+                {
+                    _handleEvent = false;
+                    cbInvitationCard.Checked = false;
+                    _handleEvent = true;
+                }
+            }
+            DataContract.Project.Instance.IsInvitationCard = cbInvitationCard.Checked;
+            if (DataContract.Project.Instance.IsInvitationCard) // Only two sheets ( 0 - Front, 2 - Back )
+            {
+                DataContract.Project.Instance.Sheets[1] = new DataContract.Sheet();
+                DataContract.Project.Instance.Sheets[3] = new DataContract.Sheet();
+            }
+            SetSheet(Common.Context.SelectedSheet);
+            PnlMainRefresh();
+        }
+
+        private void SetSheet(DataContract.SheetEnum sheet)
+        {
+            Common.Context.SelectedSheet = sheet;
+            DataContract.Sheet selectedSheet = (DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet]);
+            _handleEvent = false;
+            btnSheetFront.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.FrontView ?
+                DevExpress.XtraEditors.Controls.BorderStyles.Office2003 : DevExpress.XtraEditors.Controls.BorderStyles.Default;
+            btnSheetInside1.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.Page1 ?
+                DevExpress.XtraEditors.Controls.BorderStyles.Office2003 : DevExpress.XtraEditors.Controls.BorderStyles.Default;
+            btnSheetInside2.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.Page2 ?
+                 DevExpress.XtraEditors.Controls.BorderStyles.Office2003 : DevExpress.XtraEditors.Controls.BorderStyles.Default;
+            btnSheetBack.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.BackView ?
+                DevExpress.XtraEditors.Controls.BorderStyles.Office2003 : DevExpress.XtraEditors.Controls.BorderStyles.Default;
+            pnlMain.Focus();
+            frontViewToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.FrontView;
+            page1ToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.Page1;
+            page2ToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.Page2;
+            backViewToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.BackView;
+            btnSheetInside1.Enabled = !DataContract.Project.Instance.IsInvitationCard;
+            btnSheetBack.Enabled = !DataContract.Project.Instance.IsInvitationCard;
+            page1ToolStripMenuItem.Enabled = !DataContract.Project.Instance.IsInvitationCard;
+            backViewToolStripMenuItem.Enabled = !DataContract.Project.Instance.IsInvitationCard;
+            cbInvitationCard.Checked = DataContract.Project.Instance.IsInvitationCard;
+            _handleEvent = true;
+
+            Common.Context.SelectedEcardObject = null;
+            SetRightBackgroundPanel();
+
+            // Draw thumbnails:
+            float zoom = Common.Context.Zoom;
+            int scrollX = Common.Context.ScrollX;
+            int scrollY = Common.Context.ScrollY;
+            Size pnlMainSize = Common.Context.PnlMainSize;
+            Common.Context.Zoom = 1f;
+            Common.Context.ScrollX = 0;
+            Common.Context.ScrollY = 0;
+            Common.Context.PnlMainSize = Common.Context.AreaSize;
+            btnSheetFront.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 0, ( btnSheetFront.Width - 4 ), ( btnSheetFront.Height - 4 ));
+            btnSheetInside1.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 1, ( btnSheetInside1.Width - 4 ), ( btnSheetInside1.Height - 4 ));
+            btnSheetInside2.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 2, ( btnSheetInside2.Width - 4 ), ( btnSheetInside2.Height - 4 ));
+            btnSheetBack.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 3, ( btnSheetBack.Width - 4 ), ( btnSheetBack.Height - 4 ));
+            Common.Context.Zoom = zoom;
+            Common.Context.ScrollX = scrollX;
+            Common.Context.ScrollY = scrollY;
+            Common.Context.PnlMainSize = pnlMainSize;
+        }
+
+        private void TemplateAction()
+        {
+            SelectTemplateForm frm = new SelectTemplateForm();
+            frm.Owner = this;
+            // For thread safe invocation:
+            frm.Tag = this;
+            frm.ShowDialog();
+        }
+
+        private void LeftButtonAction(DataContract.SelectGraphicTypeEnum selectGraphicType)
+        {
+            if (selectGraphicType == DataContract.SelectGraphicTypeEnum.Image)
+                // In case of images we have to show special dialog to use:
+            {
+                AddImageForm frm = new AddImageForm();
+                frm.Owner = this;
+                // For thread safe invocation:
+                frm.Tag = this;
+                frm.ShowDialog();
+            }
+            else
+            {
+                SelectEcardObjectForm frm = new SelectEcardObjectForm(selectGraphicType);
+                frm.Owner = this;
+                // For thread safe invocation:
+                frm.Tag = this;
+                frm.ShowDialog();
+            }
+        }
+
+        private void SentimentAction()
+        {
+            SelectSentimentForm frm = new SelectSentimentForm();
+            frm.Owner = this;
+            // For thread safe invocation:
+            frm.Tag = this;
+            frm.ShowDialog();
+        }
+
+        private void TextAction()
+        {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
+            DataContract.EcardLabel ecardObject = new DataContract.EcardLabel();
+            ecardObject.Left = (float)Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
+            ecardObject.Top = (float)Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
+            DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].EcardObjects.Add(ecardObject);
+            PnlMainRefresh();
+        }
+
+        private void SoundAction()
+        {
+            SelectSoundForm frm = new SelectSoundForm();
+            frm.Owner = this;
+            // For thread safe invocation:
+            frm.Tag = this;
+            frm.ShowDialog();
+        }
+
+        private void ExportAction()
+        {
+            ExportForm frm = new ExportForm(ExportForm.ExportFormMode.Export);
+            frm.Owner = this;
+            // For thread safe invocation:
+            frm.Tag = this;
+            frm.ShowDialog();
+        }
+
+        private void PrintAction()
+        {
+            ExportForm frm = new ExportForm(ExportForm.ExportFormMode.Print);
+            frm.Owner = this;
+            // For thread safe invocation:
+            frm.Tag = this;
+            frm.ShowDialog();
+        }
+
+        private void EmailAction()
+        {
+            ExportForm frm = new ExportForm(ExportForm.ExportFormMode.Email);
+            frm.Owner = this;
+            // For thread safe invocation:
+            frm.Tag = this;
+            frm.ShowDialog();
+        }
+
+        private void ZoomInAction()
+        {
+            ImageCache.HorizontalScale = null;
+            ImageCache.VerticalScale = null;
+            seZoom.Focus();
+            SetZoom(Common.Context.Zoom * 100f + 10f);
+            PnlMainRefresh();
+            pnlPanelHorizontalScale.Refresh();
+            pnlPanelVerticalScale.Refresh();
+        }
+
+        private void ZoomOutAction()
+        {
+            ImageCache.HorizontalScale = null;
+            ImageCache.VerticalScale = null;
+            seZoom.Focus();
+            SetZoom(Common.Context.Zoom * 100f - 10f);
+            PnlMainRefresh();
+            pnlPanelHorizontalScale.Refresh();
+            pnlPanelVerticalScale.Refresh();
+        }
+
+        private void ZoomOriginalAction()
+        {
+            ImageCache.HorizontalScale = null;
+            ImageCache.VerticalScale = null;
+            seZoom.Focus();
+            SetZoom(100f);
+            PnlMainRefresh();
+            pnlPanelHorizontalScale.Refresh();
+            pnlPanelVerticalScale.Refresh();
+        }
+
+        private void GotoFaqAction()
+        {
+            System.Diagnostics.Process.Start(Common.Config.FaqUrl);
+        }
+
+        private void BuyNowAction()
+        {
+            System.Diagnostics.Process.Start(Common.Config.BuyNowUrl);
+        }
+
+        private void RegistrationAction()
+        {
+            RegistrationForm frm = new RegistrationForm() { Owner = this , Tag = this};
+            frm.ShowDialog();
+        }
+
+        private void ShowCheckForUpdatesFormAction()
+        {
+            CheckForUpdatesForm frm = new CheckForUpdatesForm() { Owner = this, Tag = this };
+            // For thread safe invocation:
+            frm.Tag = this;
+            frm.ShowDialog();
+        }
+
+        private void ShowAboutFormAction()
+        {
+            AboutForm frm = new AboutForm() { Owner = this , Tag = this};
+            // For thread safe invocation:
+            frm.Tag = this;
+            frm.ShowDialog();
+        }
+
+        private void LeftAlignAction(DataContract.EcardBase ecardObject, Size size)
+        {
+            double radians = Math.PI * ecardObject.RotateAngle / 180.0;
+            double width = ecardObject.SizeF.Width;
+            double height = ecardObject.SizeF.Height;
+            double k = Math.Atan2(height, width);
+            double l = Math.Sqrt(width * width + height * height);
+            ecardObject.Left = (float)(-size.Width / 2 + Math.Max(Math.Abs((int)(l * Math.Cos(radians - k) / 2)), Math.Abs((int)(l * Math.Cos(radians + k) / 2))));
+        }
+
+        private void RightAlignAction(DataContract.EcardBase ecardObject, Size size)
+        {
+            double radians = Math.PI * ecardObject.RotateAngle / 180.0;
+            double width = ecardObject.SizeF.Width;
+            double height = ecardObject.SizeF.Height;
+            double k = Math.Atan2(height, width);
+            double l = Math.Sqrt(width * width + height * height);
+            ecardObject.Left = (float)(size.Width / 2 - Math.Max(Math.Abs((int)(l * Math.Cos(radians - k) / 2)), Math.Abs((int)(l * Math.Cos(radians + k) / 2))));
+        }
+
+        private void TopAlignAction(DataContract.EcardBase ecardObject, Size size)
+        {
+            double radians = Math.PI * ecardObject.RotateAngle / 180.0;
+            double width = ecardObject.SizeF.Width;
+            double height = ecardObject.SizeF.Height;
+            double k = Math.Atan2(height, width);
+            double l = Math.Sqrt(width * width + height * height);
+            ecardObject.Top = (float)(-size.Height / 2 + Math.Max(Math.Abs((int)(l * Math.Sin(radians - k) / 2)), Math.Abs((int)(l * Math.Sin(radians + k) / 2))));
+        }
+
+        private void BottomAlignAction(DataContract.EcardBase ecardObject, Size size)
+        {
+            double radians = Math.PI * ecardObject.RotateAngle / 180.0;
+            double width = ecardObject.SizeF.Width;
+            double height = ecardObject.SizeF.Height;
+            double k = Math.Atan2(height, width);
+            double l = Math.Sqrt(width * width + height * height);
+            ecardObject.Top = (float)(size.Height / 2 - Math.Max(Math.Abs((int)(l * Math.Sin(radians - k) / 2)), Math.Abs((int)(l * Math.Sin(radians + k) / 2))));
+        }
+        #endregion
+
+        private void SetAreaSize()
+        {
+            ImageCache.HorizontalScale = null;
+            ImageCache.VerticalScale = null;
+            _handleEvent = false;
+            Size size = Common.Global.BackgroundFormatToSize[DataContract.Project.Instance.BackgroundFormat];
+            Size areaSize = size + new Size(400, 200);
+            areaSize = new Size((int)(areaSize.Width * Common.Context.Zoom), (int)(areaSize.Height * Common.Context.Zoom));
+            areaSize = new Size(Math.Max(areaSize.Width, pnlMain.Width), Math.Max(areaSize.Height, pnlMain.Height));
+            Common.Context.AreaSize = areaSize;
+            vScrollBar1.Enabled = (Common.Context.AreaSize.Height > pnlMain.Height);
+            hScrollBar1.Enabled = (Common.Context.AreaSize.Width > pnlMain.Width);
+            vScrollBar1.Minimum = (int)(-(Common.Context.AreaSize.Height - pnlMain.Height) / 2f);
+            vScrollBar1.Maximum = (int)((Common.Context.AreaSize.Height - pnlMain.Height) / 2f + pnlMain.Height);
+            vScrollBar1.LargeChange = pnlMain.Height + 1;
+            hScrollBar1.Minimum = (int)(-(Common.Context.AreaSize.Width - pnlMain.Width) / 2f * Common.Context.Zoom);
+            hScrollBar1.Maximum = (int)((Common.Context.AreaSize.Width - pnlMain.Width) / 2f + pnlMain.Width);
+            hScrollBar1.LargeChange = pnlMain.Width + 1;
+            if (Common.Context.AreaSize.Width == pnlMain.Width) Common.Context.ScrollX = 0;
+            if (Common.Context.AreaSize.Height == pnlMain.Height) Common.Context.ScrollY = 0;
+            vScrollBar1.Value = Common.Context.ScrollY;
+            hScrollBar1.Value = Common.Context.ScrollX;
+            _handleEvent = true;
+        }
+
+        /// <summary>
+        /// Thread safe method for adding to current project new ecard object
+        /// </summary>
+        /// <param name="imagePath">Path to image to insert into project</param>
+        /// <param name="selectGraphicType">Graphic Type to add</param>
+        /// <param name="graphicType">Image::Image / Background::Border</param>
+        /// <param name="lockRatio">Lock image ration on image size change</param>
+        public void AddEcardObject(string imagePath, DataContract.SelectGraphicTypeEnum selectGraphicType, string graphicType, bool lockRatio)
+        {
+            System.Threading.Thread thread = new System.Threading.Thread(AddEcardObject_Threaded);
+            thread.IsBackground = true;
+            thread.Start(new object[] { imagePath, selectGraphicType, graphicType, lockRatio });
+        }
+
+        /// <summary>
+        /// Thread for adding to current project new ecard object
+        /// </summary>
+        /// <param name="data">Path to image to insert into project, Graphic Type to add, Image::Image / Background::Border, Lock image ration on image size change</param>
+        private void AddEcardObject_Threaded(object data)
+        {
+            string imagePath = (string)((object[])data)[0];
+            DataContract.SelectGraphicTypeEnum selectGraphicType = (DataContract.SelectGraphicTypeEnum)((object[])data)[1];
+            string graphicType = (string)((object[])data)[2];
+            bool lockRatio = (bool)((object[])data)[3];
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
+            switch (selectGraphicType)
+            {
+                case DataContract.SelectGraphicTypeEnum.Icon:
+                    {
+                        DataContract.EcardIcon ecardObject = new DataContract.EcardIcon(imagePath);
+                        ecardObject.Left = (float)Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
+                        ecardObject.Top = (float)Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
+                        DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].EcardObjects.Add(ecardObject);
+                        break;
+                    }
+                case DataContract.SelectGraphicTypeEnum.Background:
+                    {
+                        if (graphicType == DataContract.BackgroundEnum.Border.ToString())
+                        {
+                            DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].BorderImage = imagePath;
+                            DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].LockBorderRation = lockRatio;
+                        }
+                        else
+                        {
+                            DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].BackgroundImage = imagePath;
+                            DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].LockBackgroundRation = lockRatio;
+                        }
+                        break;
+                    }
+                case DataContract.SelectGraphicTypeEnum.Shape:
+                    {
+                        DataContract.EcardShape ecardObject = new DataContract.EcardShape(imagePath);
+                        ecardObject.Left = (float)Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
+                        ecardObject.Top = (float)Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
+                        DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].EcardObjects.Add(ecardObject);
+                        break;
+                    }
+            }
+            EnableDisableButtons();
+            PnlMainRefresh();
+        }
+
+        /// <summary>
+        /// Thread safe method for adding to current project new ecard object, basing on image in <paramref name="image"/>
+        /// </summary>
+        /// <param name="image">Path to image to insert into project</param>
+        /// <param name="selectGraphicType">Graphic Type to add</param>
+        public void AddEcardObject(System.Drawing.Image image, DataContract.SelectGraphicTypeEnum selectGraphicType)
+        {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
+
+            string newIconFile = Common.Config.FilesFolder + "Temp\\" + Guid.NewGuid() + ".png";
+            try
+            {
+                image.Save(newIconFile, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            catch (Exception ex)
+            {
+                Common.CLogger.WriteLog(Common.ELogLevel.ERROR, string.Format("Error while saving file: {0}\n{1}", newIconFile, ex.ToString()));
+            }
+
+            DataContract.EcardIcon ecardObject = new DataContract.EcardIcon(newIconFile);
+            ecardObject.Left = (float)Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
+            ecardObject.Top = (float)Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
+            DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].EcardObjects.Add(ecardObject);
+            SetRightPanel(ecardObject);
+            Common.Context.SelectedEcardObject = ecardObject;
+
+            int areaWidth = Common.Global.BackgroundFormatToSize[DataContract.Project.Instance.BackgroundFormat].Width;
+            int areaHeight = Common.Global.BackgroundFormatToSize[DataContract.Project.Instance.BackgroundFormat].Height;
+            float objectWidth = ecardObject.SizeF.Width;
+            float objectHeight = ecardObject.SizeF.Height;
+            if (objectWidth > areaWidth || objectHeight > areaHeight)
+            {
+                // Scale object to fit to current sheet:
+                if (objectWidth > areaWidth)
+                {
+                    objectHeight = objectHeight * areaWidth / objectWidth;
+                    objectWidth = areaWidth;
+                }
+                if (objectHeight > areaHeight)
+                {
+                    objectWidth = objectWidth * areaHeight / objectHeight;
+                    objectHeight = areaHeight;
+                }
+                // Need to adjust new object size to fit it on active sheet
+                ChangeEcardObjectSize(new SizeF((int)objectWidth, (int)objectHeight), -1, false);
+            }
+            EnableDisableButtons();
+            PnlMainRefresh();
+        }
+
+        private void ShowGrid(bool showGrid)
+        {
+            _handleEvent = false;
+            Common.Context.ShowGrid = showGrid;
+            cbGrid.Checked = showGrid;
+            gridToolStripMenuItem.Checked = showGrid;
+            _handleEvent = true;
+        }
+
+        /// <summary>
+        /// Sets zoom to value that fills all main panel area
+        /// </summary>
+        private void SetMaxFitZoom()
+        {
+            float pnlMainWidth = pnlMain.Width;
+            float pnlMainHeight = pnlMain.Height;
+            Size size = Common.Global.BackgroundFormatToSize[DataContract.Project.Instance.BackgroundFormat];
+            float newZoomValue = Math.Min(pnlMainWidth / size.Width, pnlMainHeight / size.Height);
+            newZoomValue = Math.Min(newZoomValue, 2f); // Max zoom: 200%
+            newZoomValue = Math.Max(newZoomValue, 1f); // Min zoom: 100%
+            SetZoom(100f * newZoomValue);
+        }
+
+        /// <summary>
+        /// Validate if new zoom is acceptable, change zoom, refresh screen
+        /// </summary>
+        /// <param name="newZoom"></param>
+        private void SetZoom(float newZoom)
+        {
+            if (newZoom > 300 || newZoom < 30) return;
+            _handleEvent = false;
+            seZoom.Value = (decimal)(float)newZoom;
+            Common.Context.Zoom = newZoom / 100f;
+            Size size = Common.Global.BackgroundFormatToSize[DataContract.Project.Instance.BackgroundFormat];
+            SetAreaSize();
+            _handleEvent = true;
+        }
+
+        private void pnlMain_MouseLeave(object sender, EventArgs e)
+        {
+        }
+
+        private void pnlMain_MouseEnter(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Open project file, sizes, zoom and display, refresh everythings, etc
+        /// </summary>
+        /// <param name="filePath"></param>
+        public void OpenProject(string filePath)
+        {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
+            DataContract.Project.Load(filePath);
+            SetSheetSize();
+            SetMaxFitZoom();
+            SetSheet(DataContract.SheetEnum.FrontView);
+            this.hScrollBar1.Value = Common.Context.ScrollX = 0;
+            this.vScrollBar1.Value = Common.Context.ScrollY = 0;
+            PnlMainRefresh();
+            pnlPanelHorizontalScale.Refresh();
+            pnlPanelVerticalScale.Refresh();
+        }
+
+        /// <summary>
+        /// Opens template, so after save it will require providing file path
+        /// </summary>
+        /// <param name="filePath"></param>
+        public void OpenTemplate(string filePath)
+        {
+            OpenProject(filePath);
+            DataContract.Project.Instance.FilePath = null;
+            DataContract.Project.Instance.IsTemplate = false;
+            Common.Context.OriginalSerializedProject = Common.Serializer.SaveToString(DataContract.Project.Instance);
+        }
+
+        /// <summary>
+        /// Create empty project, refresh
+        /// </summary>
+        /// <param name="backgroundFormat"></param>
+        public void CreateProject(DataContract.BackgroundFormatEnum backgroundFormat)
+        {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
+            DataContract.Project.Create(backgroundFormat);
+            SetSheetSize();
+            SetMaxFitZoom();
+            SetSheet(DataContract.SheetEnum.FrontView);
+            this.hScrollBar1.Value = Common.Context.ScrollX = 0;
+            this.vScrollBar1.Value = Common.Context.ScrollY = 0;
+            PnlMainRefresh();
+            pnlPanelHorizontalScale.Refresh();
+            pnlPanelVerticalScale.Refresh();
+        }
+
+        private void SetSheetSize()
+        {
+            var size = (DataContract.Project.Instance.BackgroundFormat == DataContract.BackgroundFormatEnum.Portrait_4_3_Format
+                || DataContract.Project.Instance.BackgroundFormat == DataContract.BackgroundFormatEnum.Portrait_16_9_Format) ?
+                new Size(48, 64) : new Size(64, 48);
+            btnSheetFront.Size = size;
+            btnSheetInside1.Size = size;
+            btnSheetInside2.Size = size;
+            btnSheetBack.Size = size;
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+                if (MessageBox.Show("Are you sure you want to exit?", "Ecard Wizard", MessageBoxButtons.YesNo) == DialogResult.No)
+                    e.Cancel = true;
+        }
+
+        public void PnlMainRefresh()
+        {
+            System.Windows.Forms.MethodInvoker pnlMainRefreshDelegate = null;
+            if (this.InvokeRequired)
+            {
+                if (pnlMainRefreshDelegate == null)
+                    pnlMainRefreshDelegate = new System.Windows.Forms.MethodInvoker(
+                        delegate() { PnlMainRefresh(); });
+                this.Invoke(pnlMainRefreshDelegate);
+                return;
+            }
+            this.pnlMain.Refresh();
+        }
+
+        /// <summary>
+        /// Change undo/redo buttons enable on change
+        /// </summary>
+        private void UndoRedoHistory_Changed(object sender, EventArgs e)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler(UndoRedoHistory_Changed), new object[] { sender, e });
+                return;
+            }
+            this.btnUndo.Enabled = UndoRedo.UndoRedoHistory<DataContract.Project>.CanUndo;
+            this.btnRedo.Enabled = UndoRedo.UndoRedoHistory<DataContract.Project>.CanRedo;
+        }
+
+        /// <summary>
+        /// Handle change event for copy/paste buffer
+        /// </summary>
+        private void CopyPasteBuffer_Changed(object sender, EventArgs e)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new EventHandler(CopyPasteBuffer_Changed), new object[] { sender, e });
+                return;
+            }
+            this.btnPaste.Enabled = (Common.CopyPasteBuffer.EcardObjectBytes != null);
+            this.pasteToolStripMenuItem.Enabled = (Common.CopyPasteBuffer.EcardObjectBytes != null);
+        }
+
+        static void ShowColorPopup(object sender)
+        {
+            DevExpress.XtraEditors.ComboBoxEdit cb = sender as DevExpress.XtraEditors.ComboBoxEdit;
+            AdobeColorPicker.frmColorPicker f = new AdobeColorPicker.frmColorPicker(cb.BackColor);
+            if (f.ShowDialog() == DialogResult.OK)
+            {
+                cb.BackColor = f.PrimaryColor;
+                cb.Text += " ";
+            }
+        }
+
+        #region CheckForBlackList
+
+        private void CheckIsInBlackList()
+        {
+            if (Common.Context.License.IsTrial)
+                return;
+            System.Threading.Thread thread = new System.Threading.Thread(CheckIsInBlackList_Threaded);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        private void CheckIsInBlackList_Threaded()
+        {
+            while (true)
+            {
+                try
+                {
+                    string black = Common.HttpRequestHelper.Request(Common.Config.ImageLibraryUrl + "a.txt", Encoding.UTF8, "GET", null);
+                    string[] blackList = black.Trim("\r\n,".ToCharArray()).Split(",".ToCharArray());
+                    for (int index = 0; index < blackList.Length; index++)
+                    {
+                        if (blackList[index] == Common.Context.License.UserSerialId.ToString())
+                        {
+                            Common.Context.License.IsTrial = true;
+                            Common.Context.License.UserSerialIsInBlackList = true;
+                            SetTrialGuiIfRequired();
+                        }
+                    }
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    Common.CLogger.WriteLog(Common.ELogLevel.MINIMAL, ex.ToString());
+                }
+                System.Threading.Thread.Sleep(60000);
+            }
+
+        }
+
+        #endregion
+    }
+}
