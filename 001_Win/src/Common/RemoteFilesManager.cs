@@ -46,7 +46,7 @@ namespace Common
             // The count is reset per run, so the message and event report only this run's files.
             IsDownloading = true;
             DownloadFilesCount = 0;
-            ListItems(Config.ImageLibraryDirectory + "/" + ImageQualityEnum.Thumb + "/");
+            ListItems(Config.ImageLibraryDirectory + "/" + ImageQualityEnum.Thumbnail + "/");
             ListItems(Config.ImageLibraryDirectory + "/Templates/");
             
             

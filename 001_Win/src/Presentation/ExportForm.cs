@@ -499,12 +499,12 @@ namespace Win.Presentation
             foreach (int sheetItem in Enum.GetValues(typeof(SheetEnum)))
             {
                 increment++;
-                // Invitation cards leave out InsideRight and OutsideRight.
+                // Invitation cards leave out Inside1 and Back.
                 if (Project.Instance.IsInvitationCard &&
-                    (sheetItem == (int)SheetEnum.InsideRight || sheetItem == (int)SheetEnum.OutsideRight))
+                    (sheetItem == (int)SheetEnum.Inside1 || sheetItem == (int)SheetEnum.Back))
                     continue;
-                // Blank sheets are dropped, except InsideRight, which is kept even when blank.
-                if (Project.Instance.Sheets[sheetItem].IsBlank && sheetItem != (int)SheetEnum.InsideRight)
+                // Blank sheets are dropped, except Inside1, which is kept even when blank.
+                if (Project.Instance.Sheets[sheetItem].IsBlank && sheetItem != (int)SheetEnum.Inside1)
                     continue;
 
                 images.Add(String.Format(cardPageFileName, increment));
@@ -535,23 +535,23 @@ namespace Win.Presentation
             }
 
             VideoQuiality quality;
-            // Uses the same index as the dpi lists. Any other index falls back to Low.
+            // Uses the same index as the dpi lists. Any other index falls back to Poor.
             switch (ddlImageQuality.SelectedIndex)
             {
                 case 0:
-                    quality = VideoQuiality.Low;
+                    quality = VideoQuiality.Poor;
                     break;
                 case 1:
-                    quality = VideoQuiality.Medium;
+                    quality = VideoQuiality.Low;
                     break;
                 case 2:
-                    quality = VideoQuiality.High;
+                    quality = VideoQuiality.Medium;
                     break;
                 case 3:
-                    quality = VideoQuiality.Maximum;
+                    quality = VideoQuiality.Hi;
                     break;
                 default:
-                    quality = VideoQuiality.Low;
+                    quality = VideoQuiality.Poor;
                     break;
             }
             Size size;

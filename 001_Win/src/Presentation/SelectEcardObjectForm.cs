@@ -28,7 +28,7 @@ namespace Win.Presentation
 
 			InitIlbGraphicType();
 
-			if( _selectGraphicType == DataContract.SelectGraphicTypeEnum.GreetingCardTemplate ) 
+			if( _selectGraphicType == DataContract.SelectGraphicTypeEnum.Tempate ) 
 			{
 				btnSelect.Text = "OK";
 			}
@@ -47,7 +47,7 @@ namespace Win.Presentation
 			int imageIndex = 0;
 			switch( _selectGraphicType )
 			{
-				case DataContract.SelectGraphicTypeEnum.GreetingCardTemplate:
+				case DataContract.SelectGraphicTypeEnum.Tempate:
 					graphicTypeNames.AddRange( Enum.GetNames( typeof( DataContract.TempateEnum ) ) );
 					Text = "Select a Template - Greeting Card";
 					break;
@@ -103,12 +103,12 @@ namespace Win.Presentation
 		private void FillCategories()
 		{
 			// Shapes sit directly under the files folder, while the other types sit under the
-			// Medium quality folder. FilesFolder is joined without a separator, so it must end
+			// Preview quality folder. FilesFolder is joined without a separator, so it must end
 			// with one.
 			string templatesPath =
 				_selectGraphicType == DataContract.SelectGraphicTypeEnum.Shape ?
 				string.Format( "{0}{1}", Common.Config.FilesFolder, ilbGraphicType.SelectedValue ) :
-				string.Format( "{0}{1}\\{2}", Common.Config.FilesFolder, Common.ImageQualityEnum.Medium, ilbGraphicType.SelectedValue );
+				string.Format( "{0}{1}\\{2}", Common.Config.FilesFolder, Common.ImageQualityEnum.Preview, ilbGraphicType.SelectedValue );
 
 			lbCategory.Items.Clear();
 			if( Directory.Exists( templatesPath ) )
@@ -117,7 +117,7 @@ namespace Win.Presentation
 				for( int i = 0; i < dirs.Length; i++ )
 				{
 					// Keeps only the last path segment, the folder name.
-					lbCategory.Items.Add( dirs[ i ].Split( '\\' )[ dirs[ i ].Split( '\\' ).Length - 1 ] );
+					lbCategory.Items.Add( Path.GetFileName( dirs[ i ] ) );
 				}
 			}
 		}
@@ -128,7 +128,7 @@ namespace Win.Presentation
 			string category =
 				_selectGraphicType == DataContract.SelectGraphicTypeEnum.Shape ?
 				string.Format( "{0}{1}\\{2}", Common.Config.FilesFolder, ilbGraphicType.SelectedValue, lbCategory.SelectedValue ) :
-				string.Format( "{0}{1}\\{2}\\{3}", Common.Config.FilesFolder, Common.ImageQualityEnum.Medium, ilbGraphicType.SelectedValue, lbCategory.SelectedValue );
+				string.Format( "{0}{1}\\{2}\\{3}", Common.Config.FilesFolder, Common.ImageQualityEnum.Preview, ilbGraphicType.SelectedValue, lbCategory.SelectedValue );
 
 			if( Directory.Exists( category ) )
 			{
@@ -191,7 +191,7 @@ namespace Win.Presentation
 			string category =
 				_selectGraphicType == DataContract.SelectGraphicTypeEnum.Shape ?
 				string.Format( "{0}{1}\\{2}", Common.Config.FilesFolder, ilbGraphicType.SelectedValue, lbCategory.SelectedValue ) :
-				string.Format( "{0}{1}\\{2}\\{3}", Common.Config.FilesFolder, Common.ImageQualityEnum.Medium, ilbGraphicType.SelectedValue, lbCategory.SelectedValue );
+				string.Format( "{0}{1}\\{2}\\{3}", Common.Config.FilesFolder, Common.ImageQualityEnum.Preview, ilbGraphicType.SelectedValue, lbCategory.SelectedValue );
 
 			if( Directory.Exists( category ) )
 			{
@@ -210,7 +210,7 @@ namespace Win.Presentation
 						{
 							PictureEdit pe = new PictureEdit();
 							pe.Size = new Size( IMAGE_WIDTH, IMAGE_WIDTH );
-							pe.Image = LoadImage( imageFiles[ j ], Common.ImageQualityEnum.Medium );
+							pe.Image = LoadImage( imageFiles[ j ], Common.ImageQualityEnum.Preview );
 							pe.Tag = imageFiles[ j ];
 							pe.Enter += new EventHandler( pe_Enter );
 							pe.DoubleClick += new EventHandler( pe_DoubleClick );
@@ -289,7 +289,7 @@ namespace Win.Presentation
 		{
 			Thread thread = new Thread( new ParameterizedThreadStart( SetPreviewInternal ) );
 			thread.IsBackground = true;
-			thread.Start( new object[] { filename, Common.ImageQualityEnum.High } );
+			thread.Start( new object[] { filename, Common.ImageQualityEnum.Regular } );
 		}
 
 		private void SetPreviewInternal( Object data )
@@ -331,7 +331,7 @@ namespace Win.Presentation
 			{
 				// If the chosen file no longer exists, the dialog stays open.
 				if( !File.Exists( ofdBackground.FileName ) ) return;
-				( Tag as MainForm ).AddEcardObject( ofdBackground.FileName, DataContract.SelectGraphicTypeEnum.Background, DataContract.BackgroundEnum.Image.ToString(), cbLockRatio.Checked );
+				( Tag as MainForm ).AddEcardObject( ofdBackground.FileName, DataContract.SelectGraphicTypeEnum.Background, DataContract.BackgroundEnum.Images.ToString(), cbLockRatio.Checked );
 				Close();
 			}
 		}

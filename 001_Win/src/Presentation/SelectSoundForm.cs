@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Common.DataContract;
 using DevExpress.XtraEditors;
-using Win.DataContract;
+using DataContract;
 using System.IO;
 
 namespace Win.Presentation

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Common;
 using Common.DataContract;
 
-using EcardWizard.Properties;
+using Win.Properties;
 
 namespace Win.Presentation
 {

@@ -212,7 +212,7 @@ namespace Win.Presentation
                 {
                     // Only the last path segment, the folder name, is listed. That name is also
                     // the subfolder that lbCategory_SelectedIndexChanged and InitImages look in.
-                    lbCategory.Items.Add(dirs[i].Split('\\')[dirs[i].Split('\\').Length - 1]);
+                    lbCategory.Items.Add(Path.GetFileName(dirs[i]));
                 }
             }
         }
@@ -352,21 +352,21 @@ namespace Win.Presentation
             DataContract.BackgroundFormatEnum _BackgroundFormat = (DataContract.BackgroundFormatEnum)Enum.Parse(typeof(DataContract.BackgroundFormatEnum), xml.SelectSingleNode("//Project/BackgroundFormat").InnerText);
             switch (_BackgroundFormat)
             {
-                case DataContract.BackgroundFormatEnum.Quarter_Tall:
+                case DataContract.BackgroundFormatEnum.QuarterFoldTall:
                 // Any other format value is shown as Quarter Fold Tall.
                 default:
                     this.pbCardFoldType.Image = Win.Properties.Resources.QuarterFoldTall;
                     this.lblCardFoldTypeComment.Text = "Quarter Fold Tall";
                     break;
-                case DataContract.BackgroundFormatEnum.Quarter_Wide:
+                case DataContract.BackgroundFormatEnum.QuarterFoldWide:
                     this.pbCardFoldType.Image = Win.Properties.Resources.QuarterFoldWide;
                     this.lblCardFoldTypeComment.Text = "Quarter Fold Wide";
                     break;
-                case DataContract.BackgroundFormatEnum.Half_Tall:
+                case DataContract.BackgroundFormatEnum.HalfFoldTall:
                     this.pbCardFoldType.Image = Win.Properties.Resources.HalfFoldTall;
                     this.lblCardFoldTypeComment.Text = "Half Fold Tall";
                     break;
-                case DataContract.BackgroundFormatEnum.Half_Wide:
+                case DataContract.BackgroundFormatEnum.HalfFoldWide:
                     this.pbCardFoldType.Image = Win.Properties.Resources.HalfFoldWide;
                     this.lblCardFoldTypeComment.Text = "Half Fold Wide";
                     break;
