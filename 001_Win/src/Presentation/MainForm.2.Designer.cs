@@ -8,32 +8,6 @@ namespace Win.Presentation
 {
     partial class MainForm
     {
-        private DevExpress.XtraEditors.TextEdit txtIconLeft;
-        private DevExpress.XtraEditors.TextEdit txtIconTop;
-        private DevExpress.XtraEditors.SimpleButton btnUndo;
-        private DevExpress.XtraEditors.SimpleButton btnRedo;
-        private DevExpress.XtraEditors.SimpleButton btnPaste;
-        private System.Windows.Forms.ToolStripMenuItem gridToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem frontViewToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem page1ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem page2ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem backViewToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem pasteToolStripMenuItem;
-        private DevExpress.XtraEditors.CheckEdit cbInvitationCard;
-        private DevExpress.XtraEditors.SimpleButton btnSheetInside2;
-        private DevExpress.XtraEditors.SimpleButton btnSheetInside1;
-        private DevExpress.XtraEditors.SimpleButton btnSheetBack;
-        private DevExpress.XtraEditors.SimpleButton btnSheetFront;
-        private DevExpress.XtraEditors.CheckEdit cbGrid;
-        private DevExpress.XtraEditors.TextEdit txtShapeLeft;
-        private DevExpress.XtraEditors.TextEdit txtShapeTop;
-        private DevExpress.XtraEditors.SpinEdit seZoom;
-        private DevExpress.XtraEditors.PanelControl pnlPanelVerticalScale;
-        private DevExpress.XtraEditors.PanelControl pnlPanelHorizontalScale;
-        private DevExpress.XtraEditors.VScrollBar vScrollBar1;
-        private DevExpress.XtraEditors.HScrollBar hScrollBar1;
-        private DevExpress.XtraEditors.PanelControl pnlMain;
-        private bool _handleEvent = false;
 
         #region Actions
 
@@ -105,9 +79,9 @@ namespace Win.Presentation
                 if (MessageBox.Show("Page #2 and #4 will be removed.\nAre you sure you want to proceed?",
                     "Change to Invitation Card", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    if (Common.Context.SelectedSheet == DataContract.SheetEnum.Page1 || Common.Context.SelectedSheet == DataContract.SheetEnum.BackView)
+                    if (Common.Context.SelectedSheet == DataContract.SheetEnum.Inside1 || Common.Context.SelectedSheet == DataContract.SheetEnum.Back)
                     {
-                        Common.Context.SelectedSheet = DataContract.SheetEnum.FrontView;
+                        Common.Context.SelectedSheet = DataContract.SheetEnum.Front;
                     }
                 }
                 else
@@ -132,19 +106,19 @@ namespace Win.Presentation
             Common.Context.SelectedSheet = sheet;
             DataContract.Sheet selectedSheet = (DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet]);
             _handleEvent = false;
-            btnSheetFront.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.FrontView ?
+            btnSheetFront.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.Front ?
                 DevExpress.XtraEditors.Controls.BorderStyles.Office2003 : DevExpress.XtraEditors.Controls.BorderStyles.Default;
-            btnSheetInside1.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.Page1 ?
+            btnSheetInside1.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.Inside1 ?
                 DevExpress.XtraEditors.Controls.BorderStyles.Office2003 : DevExpress.XtraEditors.Controls.BorderStyles.Default;
-            btnSheetInside2.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.Page2 ?
+            btnSheetInside2.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.Inside2 ?
                  DevExpress.XtraEditors.Controls.BorderStyles.Office2003 : DevExpress.XtraEditors.Controls.BorderStyles.Default;
-            btnSheetBack.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.BackView ?
+            btnSheetBack.BorderStyle = Common.Context.SelectedSheet == DataContract.SheetEnum.Back ?
                 DevExpress.XtraEditors.Controls.BorderStyles.Office2003 : DevExpress.XtraEditors.Controls.BorderStyles.Default;
             pnlMain.Focus();
-            frontViewToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.FrontView;
-            page1ToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.Page1;
-            page2ToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.Page2;
-            backViewToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.BackView;
+            frontViewToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.Front;
+            page1ToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.Inside1;
+            page2ToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.Inside2;
+            backViewToolStripMenuItem.Checked = Common.Context.SelectedSheet == DataContract.SheetEnum.Back;
             btnSheetInside1.Enabled = !DataContract.Project.Instance.IsInvitationCard;
             btnSheetBack.Enabled = !DataContract.Project.Instance.IsInvitationCard;
             page1ToolStripMenuItem.Enabled = !DataContract.Project.Instance.IsInvitationCard;
@@ -417,7 +391,7 @@ namespace Win.Presentation
             UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
             switch (selectGraphicType)
             {
-                case DataContract.SelectGraphicTypeEnum.Icon:
+                case DataContract.SelectGraphicTypeEnum.Graphic:
                     {
                         DataContract.EcardIcon ecardObject = new DataContract.EcardIcon(imagePath);
                         ecardObject.Left = (float)Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
@@ -427,7 +401,7 @@ namespace Win.Presentation
                     }
                 case DataContract.SelectGraphicTypeEnum.Background:
                     {
-                        if (graphicType == DataContract.BackgroundEnum.Border.ToString())
+                        if (graphicType == DataContract.BackgroundEnum.Borders.ToString())
                         {
                             DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].BorderImage = imagePath;
                             DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].LockBorderRation = lockRatio;
@@ -558,7 +532,7 @@ namespace Win.Presentation
             DataContract.Project.Load(filePath);
             SetSheetSize();
             SetMaxFitZoom();
-            SetSheet(DataContract.SheetEnum.FrontView);
+            SetSheet(DataContract.SheetEnum.Front);
             this.hScrollBar1.Value = Common.Context.ScrollX = 0;
             this.vScrollBar1.Value = Common.Context.ScrollY = 0;
             PnlMainRefresh();
@@ -588,7 +562,7 @@ namespace Win.Presentation
             DataContract.Project.Create(backgroundFormat);
             SetSheetSize();
             SetMaxFitZoom();
-            SetSheet(DataContract.SheetEnum.FrontView);
+            SetSheet(DataContract.SheetEnum.Front);
             this.hScrollBar1.Value = Common.Context.ScrollX = 0;
             this.vScrollBar1.Value = Common.Context.ScrollY = 0;
             PnlMainRefresh();
@@ -598,8 +572,8 @@ namespace Win.Presentation
 
         private void SetSheetSize()
         {
-            var size = (DataContract.Project.Instance.BackgroundFormat == DataContract.BackgroundFormatEnum.Portrait_4_3_Format
-                || DataContract.Project.Instance.BackgroundFormat == DataContract.BackgroundFormatEnum.Portrait_16_9_Format) ?
+            var size = (DataContract.Project.Instance.BackgroundFormat == DataContract.BackgroundFormatEnum.QuarterFoldTall
+                || DataContract.Project.Instance.BackgroundFormat == DataContract.BackgroundFormatEnum.HalfFoldTall) ?
                 new Size(48, 64) : new Size(64, 48);
             btnSheetFront.Size = size;
             btnSheetInside1.Size = size;
@@ -699,7 +673,7 @@ namespace Win.Presentation
                 }
                 catch (Exception ex)
                 {
-                    Common.CLogger.WriteLog(Common.ELogLevel.MINIMAL, ex.ToString());
+                    Common.CLogger.WriteLog(Common.ELogLevel.DEBUG, ex.ToString());
                 }
                 System.Threading.Thread.Sleep(60000);
             }

@@ -6,9 +6,8 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using Win.Business;
-using Win.Common;
-using Common = Win.Common;
-using Win.DataContract;
+using Common;
+using DataContract;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 
@@ -341,7 +340,7 @@ namespace Win.Presentation
             }
             else if (e.ClickedItem == clipartToolStripMenuItem)
             {
-                LeftButtonAction(SelectGraphicTypeEnum.Icon);
+                LeftButtonAction(SelectGraphicTypeEnum.Graphic);
             }
             else if (e.ClickedItem == textToolStripMenuItem)
             {
@@ -510,7 +509,7 @@ namespace Win.Presentation
 
         private void btnGraphic_Click(object sender, EventArgs e)
         {
-            LeftButtonAction(SelectGraphicTypeEnum.Icon);
+            LeftButtonAction(SelectGraphicTypeEnum.Graphic);
         }
 
         private void btnTemlpate_Click(object sender, EventArgs e)
@@ -735,7 +734,7 @@ namespace Win.Presentation
                 string temp = Config.FilesFolder + @"Temp\" + Guid.NewGuid();
                 // The object works on the copy, so the dropped original is never used by the card.
                 File.Copy(path, temp);
-                AddEcardObject(temp, SelectGraphicTypeEnum.Icon, null, false);
+                AddEcardObject(temp, SelectGraphicTypeEnum.Graphic, null, false);
             }
         }
 

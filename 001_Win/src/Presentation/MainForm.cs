@@ -7,8 +7,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Win.Properties;
 using DataContract;
-using Facade;
-using Utils;
 using DevExpress.LookAndFeel;
 using System.Reflection;
 using System.Drawing.Drawing2D;
@@ -22,7 +20,6 @@ namespace Win.Presentation
 {
     public partial class MainForm : DevExpress.XtraEditors.XtraForm
     {
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// This is true while the pointer is inside the main panel.
@@ -83,7 +80,7 @@ namespace Win.Presentation
 
             //****************************************************
 
-            CreateProject(BackgroundFormatEnum.Classic);
+            CreateProject(BackgroundFormatEnum.HalfFoldTall);
             ShowWelcomeForm();
 
             // History is cleared after the first project is created and the welcome form closes,
@@ -432,8 +429,8 @@ namespace Win.Presentation
             Sheet sheet = Project.Instance.Sheets[(int)Common.Context.SelectedSheet];
 
             rbBackgroundSolid.Checked = sheet.BackgroundColorType == BackgroundColorTypeEnum.Solid;
-            rbBackgroundRadialGradient.Checked = sheet.BackgroundColorType == BackgroundColorTypeEnum.RadialGradiant;
-            rbBackgroundLinearGradient.Checked = sheet.BackgroundColorType == BackgroundColorTypeEnum.LinearGradiant;
+            rbBackgroundRadialGradient.Checked = sheet.BackgroundColorType == BackgroundColorTypeEnum.RadialGradient;
+            rbBackgroundLinearGradient.Checked = sheet.BackgroundColorType == BackgroundColorTypeEnum.LinearGradient;
 
             ceBackgroundSolidColor.BackColor = sheet.SolidColor.Color;
             ceBackgroundSolidColor.Text += " ";
@@ -453,7 +450,7 @@ namespace Win.Presentation
             // Solid.
             switch (sheet.BackgroundColorType)
             {
-                case BackgroundColorTypeEnum.RadialGradiant:
+                case BackgroundColorTypeEnum.RadialGradient:
                     ceBackgroundSolidColor.Enabled = false;
                     ceBackgroundRadialGradientStartColor.Enabled = true;
                     ceBackgroundRadialGradientEndColor.Enabled = true;
@@ -461,7 +458,7 @@ namespace Win.Presentation
                     ceBackgroundLinearGradientEndColor.Enabled = false;
                     tbBackgroundAngle.Enabled = false;
                     break;
-                case BackgroundColorTypeEnum.LinearGradiant:
+                case BackgroundColorTypeEnum.LinearGradient:
                     ceBackgroundSolidColor.Enabled = false;
                     ceBackgroundRadialGradientStartColor.Enabled = true;
                     ceBackgroundRadialGradientEndColor.Enabled = true;
