@@ -186,6 +186,14 @@ namespace Common
 		}
 
 		/// <summary>
+		/// Applies the current zoom to both coordinates of val (the shapes zoom their points with it).
+		/// </summary>
+		public static PointF Zoom(PointF val)
+		{
+			return new PointF(val.X * Context.Zoom, val.Y * Context.Zoom);
+		}
+
+		/// <summary>
 		/// Масштабирует val по масштабу ZoomF.
 		/// </summary>
 		/// <param name="val">Объект пространства размера, к которому требуется применить масштаб.</param>
