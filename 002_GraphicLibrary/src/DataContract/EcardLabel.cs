@@ -6,6 +6,7 @@ namespace DataContract
 	using System.Drawing.Text;
 	using System.Runtime.Serialization;
 	using Common;
+	using GraphicLibrary;
 
 	/// <summary>
 	/// Текстовая надпись, в эдиторе

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using Common;
+using GraphicLibrary;
 
 namespace DataContract
 {
@@ -617,7 +618,7 @@ namespace DataContract
             // Each layout table sets three things per sheet: `rotate` (turn the rendered panel
             // before placing it, null means no turn), `pos` (which half or quadrant of the page it
             // goes in) and `index` (which output page). An invitation fills in only Front and
-            // InnerRight, and the loop below skips the other two sheets.
+            // Inside2, and the loop below skips the other two sheets.
             if (Instance.IsInvitationCard)
             {
                 switch (Instance.BackgroundFormat)
@@ -627,52 +628,52 @@ namespace DataContract
                         height = paperSize.Width;
 
                         rotate[(int)SheetEnum.Front] = RotateFlipType.Rotate270FlipNone;
-                        rotate[(int)SheetEnum.InnerRight] = RotateFlipType.Rotate90FlipNone;
+                        rotate[(int)SheetEnum.Inside2] = RotateFlipType.Rotate90FlipNone;
 
                         pos[(int)SheetEnum.Front] = new Size(0, 1);
-                        pos[(int)SheetEnum.InnerRight] = new Size(0, 1);
+                        pos[(int)SheetEnum.Inside2] = new Size(0, 1);
 
                         index[(int)SheetEnum.Front] = 0;
-                        index[(int)SheetEnum.InnerRight] = 1;
+                        index[(int)SheetEnum.Inside2] = 1;
                         break;
                     case BackgroundFormatEnum.HalfFoldWide:
                         width = paperSize.Width;
                         height = paperSize.Height / 2.0f;
 
                         rotate[(int)SheetEnum.Front] = null;
-                        rotate[(int)SheetEnum.InnerRight] = null;
+                        rotate[(int)SheetEnum.Inside2] = null;
 
                         pos[(int)SheetEnum.Front] = new Size(0, 1);
-                        pos[(int)SheetEnum.InnerRight] = new Size(0, 1);
+                        pos[(int)SheetEnum.Inside2] = new Size(0, 1);
 
                         index[(int)SheetEnum.Front] = 0;
-                        index[(int)SheetEnum.InnerRight] = 1;
+                        index[(int)SheetEnum.Inside2] = 1;
                         break;
                     case BackgroundFormatEnum.QuarterFoldTall:
                         width = paperSize.Width / 2.0f;
                         height = paperSize.Height / 2.0f;
 
                         rotate[(int)SheetEnum.Front] = null;
-                        rotate[(int)SheetEnum.InnerRight] = null;
+                        rotate[(int)SheetEnum.Inside2] = null;
 
                         pos[(int)SheetEnum.Front] = new Size(0, 0);
-                        pos[(int)SheetEnum.InnerRight] = new Size(1, 0);
+                        pos[(int)SheetEnum.Inside2] = new Size(1, 0);
 
                         index[(int)SheetEnum.Front] = 0;
-                        index[(int)SheetEnum.InnerRight] = 1;
+                        index[(int)SheetEnum.Inside2] = 1;
                         break;
                     case BackgroundFormatEnum.QuarterFoldWide:
                         width = paperSize.Height / 2.0f;
                         height = paperSize.Width / 2.0f;
 
                         rotate[(int)SheetEnum.Front] = RotateFlipType.Rotate270FlipNone;
-                        rotate[(int)SheetEnum.InnerRight] = RotateFlipType.Rotate90FlipNone;
+                        rotate[(int)SheetEnum.Inside2] = RotateFlipType.Rotate90FlipNone;
 
                         pos[(int)SheetEnum.Front] = new Size(0, 0);
-                        pos[(int)SheetEnum.InnerRight] = new Size(1, 0);
+                        pos[(int)SheetEnum.Inside2] = new Size(1, 0);
 
                         index[(int)SheetEnum.Front] = 0;
-                        index[(int)SheetEnum.InnerRight] = 1;
+                        index[(int)SheetEnum.Inside2] = 1;
                         break;
                     default:
                         throw new Exception("DeveloperException: incorrect BackgroundFormatEnum in ProjectManager.ConvertToBmp()");
@@ -687,18 +688,18 @@ namespace DataContract
                         height = paperSize.Width;
 
                         rotate[(int)SheetEnum.Front] = RotateFlipType.Rotate270FlipNone;
-                        rotate[(int)SheetEnum.InnerLeft] = RotateFlipType.Rotate90FlipNone;
-                        rotate[(int)SheetEnum.InnerRight] = RotateFlipType.Rotate90FlipNone;
+                        rotate[(int)SheetEnum.Inside1] = RotateFlipType.Rotate90FlipNone;
+                        rotate[(int)SheetEnum.Inside2] = RotateFlipType.Rotate90FlipNone;
                         rotate[(int)SheetEnum.Back] = RotateFlipType.Rotate270FlipNone;
 
                         pos[(int)SheetEnum.Front] = new Size(0, 0);
-                        pos[(int)SheetEnum.InnerLeft] = new Size(0, 0);
-                        pos[(int)SheetEnum.InnerRight] = new Size(0, 1);
+                        pos[(int)SheetEnum.Inside1] = new Size(0, 0);
+                        pos[(int)SheetEnum.Inside2] = new Size(0, 1);
                         pos[(int)SheetEnum.Back] = new Size(0, 1);
 
                         index[(int)SheetEnum.Front] = 0;
-                        index[(int)SheetEnum.InnerLeft] = 1;
-                        index[(int)SheetEnum.InnerRight] = 1;
+                        index[(int)SheetEnum.Inside1] = 1;
+                        index[(int)SheetEnum.Inside2] = 1;
                         index[(int)SheetEnum.Back] = 0;
                         break;
                     case BackgroundFormatEnum.HalfFoldWide:
@@ -706,18 +707,18 @@ namespace DataContract
                         height = paperSize.Height / 2.0f;
 
                         rotate[(int)SheetEnum.Front] = null;
-                        rotate[(int)SheetEnum.InnerLeft] = RotateFlipType.Rotate180FlipNone;
-                        rotate[(int)SheetEnum.InnerRight] = RotateFlipType.Rotate180FlipNone;
+                        rotate[(int)SheetEnum.Inside1] = RotateFlipType.Rotate180FlipNone;
+                        rotate[(int)SheetEnum.Inside2] = RotateFlipType.Rotate180FlipNone;
                         rotate[(int)SheetEnum.Back] = RotateFlipType.Rotate180FlipNone;
 
                         pos[(int)SheetEnum.Front] = new Size(0, 1);
-                        pos[(int)SheetEnum.InnerLeft] = new Size(0, 1);
-                        pos[(int)SheetEnum.InnerRight] = new Size(0, 0);
+                        pos[(int)SheetEnum.Inside1] = new Size(0, 1);
+                        pos[(int)SheetEnum.Inside2] = new Size(0, 0);
                         pos[(int)SheetEnum.Back] = new Size(0, 0);
 
                         index[(int)SheetEnum.Front] = 0;
-                        index[(int)SheetEnum.InnerLeft] = 1;
-                        index[(int)SheetEnum.InnerRight] = 1;
+                        index[(int)SheetEnum.Inside1] = 1;
+                        index[(int)SheetEnum.Inside2] = 1;
                         index[(int)SheetEnum.Back] = 0;
                         break;
                     case BackgroundFormatEnum.QuarterFoldTall:
@@ -725,18 +726,18 @@ namespace DataContract
                         height = paperSize.Height / 2.0f;
 
                         rotate[(int)SheetEnum.Front] = null;
-                        rotate[(int)SheetEnum.InnerLeft] = RotateFlipType.Rotate180FlipNone;
-                        rotate[(int)SheetEnum.InnerRight] = RotateFlipType.Rotate180FlipNone;
+                        rotate[(int)SheetEnum.Inside1] = RotateFlipType.Rotate180FlipNone;
+                        rotate[(int)SheetEnum.Inside2] = RotateFlipType.Rotate180FlipNone;
                         rotate[(int)SheetEnum.Back] = null;
 
                         pos[(int)SheetEnum.Front] = new Size(1, 1);
-                        pos[(int)SheetEnum.InnerLeft] = new Size(1, 0);
-                        pos[(int)SheetEnum.InnerRight] = new Size(0, 0);
+                        pos[(int)SheetEnum.Inside1] = new Size(1, 0);
+                        pos[(int)SheetEnum.Inside2] = new Size(0, 0);
                         pos[(int)SheetEnum.Back] = new Size(0, 1);
 
                         index[(int)SheetEnum.Front] = 0;
-                        index[(int)SheetEnum.InnerLeft] = 0;
-                        index[(int)SheetEnum.InnerRight] = 0;
+                        index[(int)SheetEnum.Inside1] = 0;
+                        index[(int)SheetEnum.Inside2] = 0;
                         index[(int)SheetEnum.Back] = 0;
                         break;
                     case BackgroundFormatEnum.QuarterFoldWide:
@@ -744,18 +745,18 @@ namespace DataContract
                         height = paperSize.Width / 2.0f;
 
                         rotate[(int)SheetEnum.Front] = RotateFlipType.Rotate90FlipNone;
-                        rotate[(int)SheetEnum.InnerLeft] = RotateFlipType.Rotate270FlipNone;
-                        rotate[(int)SheetEnum.InnerRight] = RotateFlipType.Rotate270FlipNone;
+                        rotate[(int)SheetEnum.Inside1] = RotateFlipType.Rotate270FlipNone;
+                        rotate[(int)SheetEnum.Inside2] = RotateFlipType.Rotate270FlipNone;
                         rotate[(int)SheetEnum.Back] = RotateFlipType.Rotate270FlipNone;
 
                         pos[(int)SheetEnum.Front] = new Size(0, 1);
-                        pos[(int)SheetEnum.InnerLeft] = new Size(0, 0);
-                        pos[(int)SheetEnum.InnerRight] = new Size(1, 0);
+                        pos[(int)SheetEnum.Inside1] = new Size(0, 0);
+                        pos[(int)SheetEnum.Inside2] = new Size(1, 0);
                         pos[(int)SheetEnum.Back] = new Size(1, 1);
 
                         index[(int)SheetEnum.Front] = 0;
-                        index[(int)SheetEnum.InnerLeft] = 0;
-                        index[(int)SheetEnum.InnerRight] = 0;
+                        index[(int)SheetEnum.Inside1] = 0;
+                        index[(int)SheetEnum.Inside2] = 0;
                         index[(int)SheetEnum.Back] = 0;
                         break;
                     default:
@@ -802,7 +803,7 @@ namespace DataContract
             Context.PnlMainSize = new Size(iWidth, iHeight);
             foreach (int sheetIndex in Enum.GetValues(typeof(SheetEnum)))
             {
-                if (Instance.IsInvitationCard && (sheetIndex == (int)SheetEnum.InnerLeft || sheetIndex == (int)SheetEnum.Back))
+                if (Instance.IsInvitationCard && (sheetIndex == (int)SheetEnum.Inside1 || sheetIndex == (int)SheetEnum.Back))
                     continue;
 
                 using (Image batchBm1 = new Bitmap(iWidth, iHeight))
@@ -906,8 +907,8 @@ namespace DataContract
             Context.PnlMainSize = new Size(iWidth, iHeight);
             foreach (int sheetIndex in Enum.GetValues(typeof(SheetEnum)))
             {
-                // Invitations have no InnerLeft or Back, so only two files are produced for them.
-                if (Instance.IsInvitationCard && (sheetIndex == (int)SheetEnum.InnerLeft || sheetIndex == (int)SheetEnum.Back))
+                // Invitations have no Inside1 or Back, so only two files are produced for them.
+                if (Instance.IsInvitationCard && (sheetIndex == (int)SheetEnum.Inside1 || sheetIndex == (int)SheetEnum.Back))
                     continue;
 
                 using (Image batchBm1 = new Bitmap(iWidth, iHeight))
@@ -966,7 +967,11 @@ namespace DataContract
                 page.Width = new PdfSharp.Drawing.XUnit(paperSize.Width, PdfSharp.Drawing.XGraphicsUnit.Inch);
                 page.Height = new PdfSharp.Drawing.XUnit(paperSize.Height, PdfSharp.Drawing.XGraphicsUnit.Inch);
                 PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
-                PdfSharp.Drawing.XImage xImage = PdfSharp.Drawing.XImage.FromGdiPlusImage(image[i]);
+                // The page goes over as a PNG stream, which keeps the resolution set above.
+                MemoryStream png = new MemoryStream();
+                image[i].Save(png, ImageFormat.Png);
+                png.Position = 0;
+                PdfSharp.Drawing.XImage xImage = PdfSharp.Drawing.XImage.FromStream(png);
                 gfx.DrawImage(xImage, 0, 0);
             }
             try
