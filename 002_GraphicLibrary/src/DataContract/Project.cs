@@ -955,8 +955,8 @@ namespace DataContract
 
         public static void SaveToPdf(int dpiX, int dpiY, string filename, SizeF paperSize, float borderWidthInch, float borderHeightInch)
         {
-            // A null filename makes SaveToBmp only return the bitmaps. Each bitmap already has its
-            // resolution set to the dpi, so drawing it at the origin fills a page of paperSize.
+            // A null filename makes SaveToBmp only return the bitmaps. Each bitmap is drawn over
+            // the whole page of paperSize.
             Image[] image = SaveToBmp(dpiX, dpiY, null, null, paperSize, borderWidthInch, borderHeightInch);
 
             PdfSharp.Pdf.PdfDocument doc = new PdfSharp.Pdf.PdfDocument();
@@ -967,12 +967,13 @@ namespace DataContract
                 page.Width = new PdfSharp.Drawing.XUnit(paperSize.Width, PdfSharp.Drawing.XGraphicsUnit.Inch);
                 page.Height = new PdfSharp.Drawing.XUnit(paperSize.Height, PdfSharp.Drawing.XGraphicsUnit.Inch);
                 PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
-                // The page goes over as a PNG stream, which keeps the resolution set above.
+                // The page goes over as a PNG stream. PNG may not carry the bitmap's resolution,
+                // so the page size is given.
                 MemoryStream png = new MemoryStream();
                 image[i].Save(png, ImageFormat.Png);
                 png.Position = 0;
                 PdfSharp.Drawing.XImage xImage = PdfSharp.Drawing.XImage.FromStream(png);
-                gfx.DrawImage(xImage, 0, 0);
+                gfx.DrawImage(xImage, 0, 0, page.Width.Point, page.Height.Point);
             }
             try
             {
