@@ -79,7 +79,7 @@ namespace VideoProcessor
 			}
 			catch (Exception exception)
 			{
-				CLogger.WriteLog (Common.ELogLevel.Error, exception.ToString());
+				CLogger.WriteLog (Common.ELogLevel.ERROR, exception.ToString());
 				return false;
 			}
 
@@ -100,7 +100,7 @@ namespace VideoProcessor
 			}
 			catch (Exception exception)
 			{
-				CLogger.WriteLog(Common.ELogLevel.Error, exception.ToString());
+				CLogger.WriteLog(Common.ELogLevel.ERROR, exception.ToString());
 			}
 		}
 		
@@ -229,7 +229,7 @@ namespace VideoProcessor
 			// Frames are read at ffmpeg's default input rate of 25 fps, which matches
 			// FRAME_COUNT_PER_SECOND. -s scales the frames to the even size set in the
 			// constructor.
-			string commandline = String.Format("-f image2 -i \"{3}\\image%d.jpg\" -s {0}x{1} -b {2}k \"{3}\\video.avi\"", 
+			string commandline = String.Format("-f image2 -i \"{3}/image%d.jpg\" -s {0}x{1} -b {2}k \"{3}/video.avi\"", 
 				_size.Width, _size.Height, bitrate, _dataDirectoryName);
 
             ProcessStartInfo si = new ProcessStartInfo("ffmpeg", commandline);
@@ -246,8 +246,8 @@ namespace VideoProcessor
 			Process process = Process.Start(si);
 			if (!_showCmdWindow)
 			{
-				CLogger.WriteLog (Common.ELogLevel.Error, String.Format("ConvertImagesToAVI, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
-				CLogger.WriteLog (Common.ELogLevel.Info, String.Format("ConvertImagesToAVI, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.ERROR, String.Format("ConvertImagesToAVI, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.INFO, String.Format("ConvertImagesToAVI, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
 			}
 
 			// The redirected streams are read to the end above, so by the time this wait is
@@ -268,14 +268,14 @@ namespace VideoProcessor
 				string commandLine = "";
 				if (!String.IsNullOrEmpty(_soundFileNames[i]))
 				{
-					commandLine = String.Format("-ss 00:00:00 -t {0} -i \"{1}\" \"{2}\\sound_cutted{3}.wav\"", 
+					commandLine = String.Format("-ss 00:00:00 -t {0} -i \"{1}\" \"{2}/sound_cutted{3}.wav\"", 
 						_pageTimeDuration[i], EscapeArgument(_soundFileNames[i]), _dataDirectoryName, i);
 				}
 				else
 				{
 					// For a page without a sound, blank.mp3 fills its time slot. The path is
 					// relative, so it is resolved against the process working directory.
-					commandLine = String.Format("-ss 00:00:00 -t {0} -i \"blank.mp3\" \"{1}\\sound_cutted{2}.wav\"", _pageTimeDuration[i], _dataDirectoryName, i);
+					commandLine = String.Format("-ss 00:00:00 -t {0} -i \"blank.mp3\" \"{1}/sound_cutted{2}.wav\"", _pageTimeDuration[i], _dataDirectoryName, i);
 				}
 
                 ProcessStartInfo si = new ProcessStartInfo("ffmpeg", commandLine);
@@ -292,8 +292,8 @@ namespace VideoProcessor
 				Process process = Process.Start(si);
 				if (!_showCmdWindow)
 				{
-					CLogger.WriteLog (Common.ELogLevel.Error, String.Format("CutSound, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
-					CLogger.WriteLog (Common.ELogLevel.Info, String.Format("CutSound, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
+					CLogger.WriteLog (Common.ELogLevel.ERROR, String.Format("CutSound, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
+					CLogger.WriteLog (Common.ELogLevel.INFO, String.Format("CutSound, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
 				}
 
 				process.WaitForExit();
@@ -339,11 +339,11 @@ namespace VideoProcessor
 			{
 				// A failure while joining is only logged. The conversion below still runs, and a
 				// missing sound.wav then shows up in MergeSoundAndMusic.
-				CLogger.WriteLog (Common.ELogLevel.Error, exception.ToString());
+				CLogger.WriteLog (Common.ELogLevel.ERROR, exception.ToString());
 			}
 
             // Конвертируем файл со звуком в формат Wav
-			string str = String.Format("-i \"{0}\\sound.mp3\" \"{0}\\sound.wav\"", _dataDirectoryName);
+			string str = String.Format("-i \"{0}/sound.mp3\" \"{0}/sound.wav\"", _dataDirectoryName);
             ProcessStartInfo si = new ProcessStartInfo("ffmpeg", str);
 			if (!_showCmdWindow)
 			{
@@ -358,8 +358,8 @@ namespace VideoProcessor
 			Process proc = Process.Start(si);
 			if (!_showCmdWindow)
 			{
-				CLogger.WriteLog (Common.ELogLevel.Error, String.Format("CombineSound, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, proc.StandardError.ReadToEnd()));
-				CLogger.WriteLog (Common.ELogLevel.Info, String.Format("CombineSound, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, proc.StandardOutput.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.ERROR, String.Format("CombineSound, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, proc.StandardError.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.INFO, String.Format("CombineSound, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, proc.StandardOutput.ReadToEnd()));
 			}
 
 			proc.WaitForExit();
@@ -380,12 +380,12 @@ namespace VideoProcessor
 			string commandLine = "";
 			if (!String.IsNullOrEmpty(_musicFileName))
 			{
-				commandLine = String.Format("-ss 00:00:00 -t {0} -i \"{1}\" \"{2}\\music_cutted.wav\"", 
+				commandLine = String.Format("-ss 00:00:00 -t {0} -i \"{1}\" \"{2}/music_cutted.wav\"", 
 					pageDuration, EscapeArgument(_musicFileName), _dataDirectoryName);
 			}
 			else
 			{
-				commandLine = String.Format("-ss 00:00:00 -t {0} -i \"blank.mp3\" \"{1}\\music_cutted.wav\"", pageDuration, _dataDirectoryName);
+				commandLine = String.Format("-ss 00:00:00 -t {0} -i \"blank.mp3\" \"{1}/music_cutted.wav\"", pageDuration, _dataDirectoryName);
 			}
 
             ProcessStartInfo si = new ProcessStartInfo("ffmpeg", commandLine);
@@ -402,8 +402,8 @@ namespace VideoProcessor
 			Process process = Process.Start(si);
 			if (!_showCmdWindow)
 			{
-				CLogger.WriteLog (Common.ELogLevel.Error, String.Format("CutMusic, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
-				CLogger.WriteLog (Common.ELogLevel.Info, String.Format("CutMusic, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.ERROR, String.Format("CutMusic, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.INFO, String.Format("CutMusic, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
 			}
 
 			process.WaitForExit();
@@ -416,7 +416,7 @@ namespace VideoProcessor
 		{
 			// Only the sample format is changed here; the .wav extension keeps a PCM output even
 			// though -ab is passed.
-			string commandLine = String.Format("-i \"{0}\\music_cutted.wav\" -ac 1 -ar 44100 -ab {1}k \"{0}\\music.wav\"", 
+			string commandLine = String.Format("-i \"{0}/music_cutted.wav\" -ac 1 -ar 44100 -ab {1}k \"{0}/music.wav\"", 
 				_dataDirectoryName, GetAudioBitrate());
             ProcessStartInfo si = new ProcessStartInfo("ffmpeg", commandLine);
 			if (!_showCmdWindow)
@@ -432,8 +432,8 @@ namespace VideoProcessor
 			Process process = Process.Start(si);
 			if (!_showCmdWindow)
 			{
-				CLogger.WriteLog (Common.ELogLevel.Error, String.Format("SetMusicQuality, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
-				CLogger.WriteLog (Common.ELogLevel.Info, String.Format("SetMusicQuality, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.ERROR, String.Format("SetMusicQuality, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.INFO, String.Format("SetMusicQuality, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
 			}
 
 			process.WaitForExit();
@@ -480,7 +480,7 @@ namespace VideoProcessor
 		private void MergeAudioAndVideo()
 		{
 			// The video is re-encoded at the same bitrate, while the audio stream is copied as is.
-			string commandLine = String.Format("-i \"{0}\\video.avi\" -i \"{0}\\music_result.mp3\" -b {2}k -acodec copy \"{1}\"", 
+			string commandLine = String.Format("-i \"{0}/video.avi\" -i \"{0}/music_result.mp3\" -b {2}k -acodec copy \"{1}\"", 
 				_dataDirectoryName, EscapeArgument(_videoFileName), GetVideoBitrate());
             ProcessStartInfo si = new ProcessStartInfo("ffmpeg", commandLine);
 			if (!_showCmdWindow)
@@ -496,8 +496,8 @@ namespace VideoProcessor
 			Process process = Process.Start(si);
 			if (!_showCmdWindow)
 			{
-				CLogger.WriteLog (Common.ELogLevel.Error, String.Format("MergeAudioAndVideo, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
-				CLogger.WriteLog (Common.ELogLevel.Info, String.Format("MergeAudioAndVideo, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.ERROR, String.Format("MergeAudioAndVideo, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.INFO, String.Format("MergeAudioAndVideo, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
 			}
 
 			process.WaitForExit();
@@ -590,8 +590,8 @@ namespace VideoProcessor
 			Process process = Process.Start(si);
 			if (!_showCmdWindow)
 			{
-				CLogger.WriteLog (Common.ELogLevel.Error, String.Format("ConvertWavToMp3, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
-				CLogger.WriteLog (Common.ELogLevel.Info, String.Format("ConvertWavToMp3, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.ERROR, String.Format("ConvertWavToMp3, Command: {0} {1}\r\nStandardError: {2}", si.FileName, si.Arguments, process.StandardError.ReadToEnd()));
+				CLogger.WriteLog (Common.ELogLevel.INFO, String.Format("ConvertWavToMp3, Command: {0} {1}\r\nStandardOutput: {2}", si.FileName, si.Arguments, process.StandardOutput.ReadToEnd()));
 			}
 
 			process.WaitForExit();
