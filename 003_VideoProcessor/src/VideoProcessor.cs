@@ -320,8 +320,9 @@ namespace VideoProcessor
 		{
 			try
 			{
-				// The clips are joined in the order returned by GetFiles.
+				// The clips are joined in name order, which is page order (GetFiles does not sort under Mono).
 				string[] soundFiles = Directory.GetFiles(_dataDirectoryName, "sound_quality*.mp3");
+				Array.Sort(soundFiles);
 				string soundFile = Path.Combine(_dataDirectoryName, "sound.mp3");
 
 				// The MP3 files are concatenated byte by byte rather than remuxed, which relies on
