@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraTab;
 using System.IO;
 using DevExpress.XtraEditors;
 using System.Threading;
@@ -317,12 +316,12 @@ namespace Win.Presentation
 			{
 				img = new Bitmap( Common.ImageFileProxy.LoadBestQuality( filename, iq ) );
 			}
-			pbPreview.BeginInit();
+			( (System.ComponentModel.ISupportInitialize)pbPreview ).BeginInit();
 			// Centered only when smaller than the box in both dimensions, otherwise zoomed to fit.
 			if( img.Width < pbPreview.Width && img.Height < pbPreview.Height ) pbPreview.BackgroundImageLayout = ImageLayout.Center;
 			else pbPreview.BackgroundImageLayout = ImageLayout.Zoom;
 			pbPreview.BackgroundImage = img;
-			pbPreview.EndInit();
+			( (System.ComponentModel.ISupportInitialize)pbPreview ).EndInit();
 		}
 
 		private void btnOwnImage_Click( object sender, EventArgs e )
