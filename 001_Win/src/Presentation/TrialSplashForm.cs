@@ -86,9 +86,12 @@ namespace Win.Presentation
 
         #endregion
 
+        /// <summary>
+        /// The exit is queued on the owner, so it runs after this dialog has returned Abort.
+        /// </summary>
         private void btnExit_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            Owner.BeginInvoke(new MethodInvoker(Application.Exit));
         }
     }
 }

@@ -149,5 +149,16 @@ namespace Win.Presentation
         {
             Close();
         }
+
+        /// <summary>
+        /// SelectFoldForm and SelectTemplateForm close this form while their own dialog has it
+        /// disabled, and Mono drops Close on a disabled form; a dialog result closes it instead.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            const int WM_CLOSE = 0x10;
+            if (m.Msg == WM_CLOSE && !Enabled) DialogResult = DialogResult.Cancel;
+            base.WndProc(ref m);
+        }
     }
 }
