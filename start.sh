@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Starts the card editor: builds it, installs the library data into the program's data folder as an
+# installer would, starts the image-library stand-in on 127.0.0.1 and runs the program under Mono.
+# Under no display run it as: xvfb-run -a ./start.sh
+set -e
+cd "$(dirname "$0")"
+ROOT=$(pwd)
+dotnet build 001_Win/Win.csproj -nologo -v q
+BIN="$ROOT/001_Win/bin/Debug/net48"
+# Application.CommonAppDataPath under Mono: /usr/share/<Company>/<Product>/<Version>
+DATA=/usr/share/Win/Win/1.0.0
+mkdir -p "$DATA/Files/Temp"
+cp -r 001_Win/Files/. "$DATA/Files/"
+python3 stubs/image_library_server.py stubs/library 8765 &
+SERVER=$!
+trap 'kill $SERVER 2>/dev/null' EXIT
+cd "$BIN"
+MONO_IOMAP=all mono Win.exe
