@@ -70,6 +70,7 @@ namespace Win.Presentation
             this.gridSound.TabIndex = 1;
             this.gridSound.CellParsing += new System.Windows.Forms.DataGridViewCellParsingEventHandler(this.gridSound_CellParsing);
             this.gridSound.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSound_CellEndEdit);
+            this.gridSound.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.gridSound_DataError);
             this.gridSound.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridSound_CellClick);
             // 
             // colPage

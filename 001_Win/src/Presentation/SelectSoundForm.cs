@@ -205,6 +205,16 @@ namespace Win.Presentation
             }
         }
 
+        private void gridSound_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            // Mono's grid parses typed text without raising CellParsing: hand the text on to it here.
+            DataGridViewCellParsingEventArgs p = new DataGridViewCellParsingEventArgs(e.RowIndex, e.ColumnIndex, gridSound.EditingControl.Text, typeof(double), null);
+            gridSound_CellParsing(sender, p);
+            if (!p.ParsingApplied) return;
+            gridSound.EditingControl.Text = p.Value.ToString();
+            gridSound.EndEdit();
+        }
+
         private void gridSound_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             if (e.ColumnIndex == SOUND_SECONDS_INDEX)
