@@ -110,8 +110,8 @@ namespace VideoProcessor
 		private void CreateTempDirectory()
 		{
 			// A fresh GUID folder keeps concurrent runs from overwriting each other's numbered
-			// frame and sound files.
-			_dataDirectoryName = Path.Combine(Common.Config.DataFolder, Guid.NewGuid().ToString());
+			// frame and sound files. The folder goes on ffmpeg's command lines, so it is joined with '/'.
+			_dataDirectoryName = Path.Combine(Common.Config.DataFolder, Guid.NewGuid().ToString()).Replace('\\', '/');
 
 			Directory.CreateDirectory(_dataDirectoryName);
 
