@@ -102,7 +102,8 @@ namespace Common
 
         private static string GetLocalPath(string libraryPath, ImageQualityEnum quality)
         {
-            return Config.FilesFolder + quality + "\\" + libraryPath;
+            // System.Drawing under Mono opens files natively, where a backslash is no separator.
+            return (Config.FilesFolder + quality + "\\" + libraryPath).Replace('\\', Path.DirectorySeparatorChar);
         }
 
         private static string GetUrl(string libraryPath, ImageQualityEnum quality)
