@@ -363,8 +363,19 @@ namespace DevExpress.XtraEditors
             set
             {
                 _borderStyle = value;
-                base.BorderStyle = Borders.ToBorderStyle(value);
+                Invalidate();
             }
+        }
+
+        /// <summary>
+        /// The editor draws its own border: a native border change while the mouse button is down
+        /// (a picker's Enter handler) loses the button-up under Mono, and the next click with it.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs pe)
+        {
+            base.OnPaint(pe);
+            if (_borderStyle != BorderStyles.Default)
+                ControlPaint.DrawBorder(pe.Graphics, ClientRectangle, ForeColor, ButtonBorderStyle.Solid);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
