@@ -65,7 +65,7 @@ namespace Win.Presentation
         private void txtPnlMainContainer_Resize(object sender, EventArgs e)
         {
             // Only the size follows the container. The panel's location is left unchanged.
-            this.pnlMain.Size = this.txtPnlMainContainer.Size;
+            this.pnlMain.Size = this.txtPnlMainContainer.ClientSize;
         }
     }
 }
