@@ -14,10 +14,12 @@ namespace Common
     {
         /// <summary>
         /// The local file of the picture at that quality, downloaded first when missing; the path
-        /// given when it is no library file or the download fails.
+        /// given when it is no library file or the download fails. Either comes in this system's
+        /// separators, as the picture loader (libgdiplus under Mono) reads no '\' in a path.
         /// </summary>
         public static string LoadBestQuality(string path, ImageQualityEnum quality)
         {
+            path = path.Replace('\\', Path.DirectorySeparatorChar);
             string libraryPath = GetLibraryPath(path);
             if (libraryPath == null)
                 return path;
@@ -102,7 +104,7 @@ namespace Common
 
         private static string GetLocalPath(string libraryPath, ImageQualityEnum quality)
         {
-            return Config.FilesFolder + quality + "\\" + libraryPath;
+            return (Config.FilesFolder + quality + "\\" + libraryPath).Replace('\\', Path.DirectorySeparatorChar);
         }
 
         private static string GetUrl(string libraryPath, ImageQualityEnum quality)

@@ -430,8 +430,9 @@ namespace DataContract
             {
                 Bitmap im = project.Sheets[sheetIndex].BackgroundImageBm;
                 // The flips are applied to a copy so the sheet's cached bitmap is never changed.
-                // The copy is disposed in the finally block.
-                Bitmap bitmap = new Bitmap(im);
+                // The copy is disposed in the finally block. It is a clone: libgdiplus (Mono)
+                // does not flip a copy drawn through new Bitmap(im).
+                Bitmap bitmap = (Bitmap)im.Clone();
                 try
                 {
                     // With the ratio locked, the image is fitted inside the card. Otherwise it is
