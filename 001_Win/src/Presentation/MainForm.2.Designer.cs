@@ -435,7 +435,9 @@ namespace Win.Presentation
         {
             UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
 
-            string newIconFile = Common.Config.FilesFolder + "Temp\\" + Guid.NewGuid() + ".png";
+            // In this system's separators: the picture is saved by libgdiplus under Mono, which reads
+            // no '\' in a path.
+            string newIconFile = (Common.Config.FilesFolder + "Temp\\" + Guid.NewGuid() + ".png").Replace('\\', System.IO.Path.DirectorySeparatorChar);
             try
             {
                 image.Save(newIconFile, System.Drawing.Imaging.ImageFormat.Png);
