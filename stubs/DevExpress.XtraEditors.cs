@@ -145,6 +145,15 @@ namespace DevExpress.XtraEditors
                 base.BorderStyle = Borders.ToBorderStyle(value);
             }
         }
+
+        /// <summary>
+        /// The arrow keys stay with the panel instead of moving the focus to the next control.
+        /// </summary>
+        protected override bool IsInputKey(Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            return key == Keys.Up || key == Keys.Down || key == Keys.Left || key == Keys.Right || base.IsInputKey(keyData);
+        }
     }
 
     public class XtraScrollableControl : ScrollableControl

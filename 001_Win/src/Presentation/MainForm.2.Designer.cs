@@ -300,6 +300,7 @@ namespace Win.Presentation
 
         private void LeftAlignAction(DataContract.EcardBase ecardObject, Size size)
         {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
             double radians = Math.PI * ecardObject.RotateAngle / 180.0;
             double width = ecardObject.SizeF.Width;
             double height = ecardObject.SizeF.Height;
@@ -310,6 +311,7 @@ namespace Win.Presentation
 
         private void RightAlignAction(DataContract.EcardBase ecardObject, Size size)
         {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
             double radians = Math.PI * ecardObject.RotateAngle / 180.0;
             double width = ecardObject.SizeF.Width;
             double height = ecardObject.SizeF.Height;
@@ -320,6 +322,7 @@ namespace Win.Presentation
 
         private void TopAlignAction(DataContract.EcardBase ecardObject, Size size)
         {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
             double radians = Math.PI * ecardObject.RotateAngle / 180.0;
             double width = ecardObject.SizeF.Width;
             double height = ecardObject.SizeF.Height;
@@ -330,6 +333,7 @@ namespace Win.Presentation
 
         private void BottomAlignAction(DataContract.EcardBase ecardObject, Size size)
         {
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
             double radians = Math.PI * ecardObject.RotateAngle / 180.0;
             double width = ecardObject.SizeF.Width;
             double height = ecardObject.SizeF.Height;
@@ -359,8 +363,8 @@ namespace Win.Presentation
             hScrollBar1.LargeChange = pnlMain.Width + 1;
             if (Common.Context.AreaSize.Width == pnlMain.Width) Common.Context.ScrollX = 0;
             if (Common.Context.AreaSize.Height == pnlMain.Height) Common.Context.ScrollY = 0;
-            vScrollBar1.Value = Common.Context.ScrollY;
-            hScrollBar1.Value = Common.Context.ScrollX;
+            vScrollBar1.Value = Common.Context.ScrollY = Math.Max(vScrollBar1.Minimum, Math.Min(vScrollBar1.Maximum - vScrollBar1.LargeChange + 1, Common.Context.ScrollY));
+            hScrollBar1.Value = Common.Context.ScrollX = Math.Max(hScrollBar1.Minimum, Math.Min(hScrollBar1.Maximum - hScrollBar1.LargeChange + 1, Common.Context.ScrollX));
             _handleEvent = true;
         }
 

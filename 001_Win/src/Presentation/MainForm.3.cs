@@ -296,6 +296,7 @@ namespace Win.Presentation
             {
                 // Centre alignment is expressed as Left = 0 in virtual coordinates and needs no
                 // sheet size, unlike the edge alignments.
+                UndoRedo.UndoRedoHistory<Project>.Do();
                 ecardObject.Left = 0;
                 PnlMainRefresh();
             }
@@ -312,6 +313,7 @@ namespace Win.Presentation
             else if (e.ClickedItem == middleAlignToolStripMenuItem1)
             {
                 // Middle alignment uses Top = 0, in the same way as centre alignment.
+                UndoRedo.UndoRedoHistory<Project>.Do();
                 ecardObject.Top = 0;
                 PnlMainRefresh();
             }
@@ -480,6 +482,7 @@ namespace Win.Presentation
             }
             else if (e.ClickedItem == centerAlignToolStripMenuItem2)
             {
+                UndoRedo.UndoRedoHistory<Project>.Do();
                 ecardObject.Left = 0;
                 PnlMainRefresh();
             }
@@ -495,6 +498,7 @@ namespace Win.Presentation
             }
             else if (e.ClickedItem == middleAlignToolStripMenuItem2)
             {
+                UndoRedo.UndoRedoHistory<Project>.Do();
                 ecardObject.Top = 0;
                 PnlMainRefresh();
             }
@@ -563,6 +567,7 @@ namespace Win.Presentation
             EcardBase ecardObject = GetHoverObject();
             if (ecardObject != null)
             {
+                UndoRedo.UndoRedoHistory<Project>.Do();
                 // Every wheel notch turns the object by 5 degrees whatever the delta size;
                 // Math.Sign maps 120 to +5 and -240 to -5.
                 ecardObject.RotateAngle += 5 * Math.Sign(e.Delta);
@@ -576,6 +581,7 @@ namespace Win.Presentation
                 tbIconRotateAngle.Value = ecardObject.RotateAngle;
                 tbShapeRotateAngle.Value = ecardObject.RotateAngle;
                 _handleEvent = true;
+                PnlMainRefresh();
             }
         }
 
@@ -913,12 +919,12 @@ namespace Win.Presentation
             CutCopyPasteManager.Paste();
             if (Context.SelectedEcardObject != null)
             {
-                SetRightPanel(Context.SelectedEcardObject);
                 // The pasted object is placed at the panel centre, converted to virtual
                 // coordinates; an 801-pixel-wide panel gives screen x 400 because of integer
                 // division.
                 Context.SelectedEcardObject.Left = (float)GraphUtils.ConvertScreenXToVirtualX(Context.PnlMainSize.Width / 2);
                 Context.SelectedEcardObject.Top = (float)GraphUtils.ConvertScreenYToVirtualY(Context.PnlMainSize.Height / 2);
+                SetRightPanel(Context.SelectedEcardObject);
                 BringToFrontAction(false);
             }
             // Focus returns to the panel so that keyboard shortcuts in PreviewKeyDown keep

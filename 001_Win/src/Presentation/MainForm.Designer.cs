@@ -868,6 +868,7 @@ namespace Win.Presentation
             // 
             // btnUndo
             // 
+            this.btnUndo.Enabled = false;
             this.btnUndo.Location = new System.Drawing.Point(292, 28);
             this.btnUndo.Name = "btnUndo";
             this.btnUndo.Size = new System.Drawing.Size(68, 26);
@@ -877,6 +878,7 @@ namespace Win.Presentation
             // 
             // btnRedo
             // 
+            this.btnRedo.Enabled = false;
             this.btnRedo.Location = new System.Drawing.Point(364, 28);
             this.btnRedo.Name = "btnRedo";
             this.btnRedo.Size = new System.Drawing.Size(68, 26);

@@ -302,7 +302,8 @@ namespace Win.Presentation
                             DevExpress.XtraEditors.PictureEdit pe = new DevExpress.XtraEditors.PictureEdit();
                             pe.Size = new System.Drawing.Size(IMAGE_WIDTH, IMAGE_WIDTH);                            
 
-                            pe.Image = System.Drawing.Image.FromFile(files[i]);
+                            // GDI+ opens the file itself and, under Mono, takes no backslash separators.
+                            pe.Image = System.Drawing.Image.FromFile(files[i].Replace('\\', '/'));
                             // The thumbnail stands for the .ewp project with the same base name in
                             // the same folder, e.g. "Birthday\a.png" selects "Birthday\a.ewp". Two
                             // images sharing a base name open the same project.
