@@ -358,7 +358,7 @@ namespace Win.Presentation
             vScrollBar1.Minimum = (int)(-(Common.Context.AreaSize.Height - pnlMain.Height) / 2f);
             vScrollBar1.Maximum = (int)((Common.Context.AreaSize.Height - pnlMain.Height) / 2f + pnlMain.Height);
             vScrollBar1.LargeChange = pnlMain.Height + 1;
-            hScrollBar1.Minimum = (int)(-(Common.Context.AreaSize.Width - pnlMain.Width) / 2f * Common.Context.Zoom);
+            hScrollBar1.Minimum = (int)(-(Common.Context.AreaSize.Width - pnlMain.Width) / 2f);
             hScrollBar1.Maximum = (int)((Common.Context.AreaSize.Width - pnlMain.Width) / 2f + pnlMain.Width);
             hScrollBar1.LargeChange = pnlMain.Width + 1;
             if (Common.Context.AreaSize.Width == pnlMain.Width) Common.Context.ScrollX = 0;
