@@ -292,7 +292,7 @@ namespace Tests
         public void FilesSaveOpenNewAndTemplateAskBeforeDroppingChanges()
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string filesFolder = Config.FilesFolder, dummy = Config.DummyTemplateProject;
+            string filesFolder = Config.FilesFolder;
             try
             {
                 using (MainForm form = MainFormRunner.Create(BackgroundFormatEnum.HalfFoldWide))
@@ -326,7 +326,6 @@ namespace Tests
 
                     form.CreateProject(BackgroundFormatEnum.HalfFoldTall);
                     Config.FilesFolder = folder + "/";
-                    Config.DummyTemplateProject = null;
                     using (SelectTemplateForm picker = new SelectTemplateForm { Owner = form, Tag = form })
                     {
                         picker.Show();
@@ -343,7 +342,6 @@ namespace Tests
             finally
             {
                 Config.FilesFolder = filesFolder;
-                Config.DummyTemplateProject = dummy;
                 Directory.Delete(folder, true);
             }
         }
