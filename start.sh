@@ -11,6 +11,11 @@ BIN="$ROOT/001_Win/bin/Debug/net48"
 DATA=/usr/share/Win/Win/1.0.0
 mkdir -p "$DATA/Files/Temp"
 cp -r 001_Win/Files/. "$DATA/Files/"
+# Printing: CUPS with its PDF printer (cups-pdf) as the default queue; a printed card lands as a PDF
+# in ~/PDF of the user who runs the card editor.
+command -v cupsd >/dev/null || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq cups printer-driver-cups-pdf; } >/dev/null
+lpstat -r | grep -qx "scheduler is running" || cupsd
+lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null && lpadmin -d PDF
 python3 stubs/image_library_server.py stubs/library 8765 &
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null' EXIT

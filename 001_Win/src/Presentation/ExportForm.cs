@@ -386,7 +386,8 @@ namespace Win.Presentation
                             {
                                 // Page files go to the data folder, one per sheet, using the same
                                 // "{0}" pattern that CreateMovie_Threaded fills in.
-                                var pathName = Config.DataFolder + "\\Greeting_Ecard_Page{0}.jpg";
+                                // System.Drawing and ffmpeg open these natively, where a backslash is no separator.
+                                var pathName = (Config.DataFolder + "\\Greeting_Ecard_Page{0}.jpg").Replace('\\', Path.DirectorySeparatorChar);
                                 var fileNameExt = sfdExport.FileName;
                                 var dpi = _videoDpis[ddlImageQuality.SelectedIndex];
                                 Project.SaveToPages(dpi, dpi, pathName, JPEG_IMAGE_QUALITY, _selectedPaperSize, leftRight, topBottom);
@@ -420,15 +421,15 @@ namespace Win.Presentation
                             {
                                 // A card without sound is mailed as a PDF at a fixed path,
                                 // overwritten on each send.
-                                var pathName = Config.DataFolder + "\\Greeting_Ecard.pdf";
+                                var pathName = (Config.DataFolder + "\\Greeting_Ecard.pdf").Replace('\\', Path.DirectorySeparatorChar);
                                 Project.SaveToPdf(_selectedDpi, _selectedDpi, pathName, _selectedPaperSize, leftRight, topBottom);
                                 SendEmailWithAttachment(pathName);
                                 Close();
                             }
                             else
                             {
-                                var pageCardPathName = Config.DataFolder + "\\Greeting_Ecard_Page{0}.jpg";
-                                var resultFileName = Config.DataFolder + "\\Greeting_Ecard.avi";
+                                var pageCardPathName = (Config.DataFolder + "\\Greeting_Ecard_Page{0}.jpg").Replace('\\', Path.DirectorySeparatorChar);
+                                var resultFileName = (Config.DataFolder + "\\Greeting_Ecard.avi").Replace('\\', Path.DirectorySeparatorChar);
                                 int dpi = _videoDpis[ddlImageQuality.SelectedIndex];
                                 Project.SaveToPages(dpi, dpi, pageCardPathName, JPEG_IMAGE_QUALITY, _selectedPaperSize, leftRight, topBottom);
 
@@ -438,7 +439,7 @@ namespace Win.Presentation
                         }
                     case ActionEnum.Preview:
                         {
-                            String pathName = Config.DataFolder + "\\Greeting_Ecard_Preview{0}.png";
+                            String pathName = (Config.DataFolder + "\\Greeting_Ecard_Preview{0}.png").Replace('\\', Path.DirectorySeparatorChar);
                             // Preview always renders at 50 dpi, ignoring the quality choice, so it
                             // never needs a download.
                             _images = Project.SaveToBmp(50, 50, pathName, ImageFormat.Png, _selectedPaperSize, leftRight, topBottom);
