@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -125,10 +126,11 @@ namespace Tests
         {
             _main = MainFormRunner.Create(BackgroundFormatEnum.HalfFoldTall);
             Project.Instance.Sheets[0].EcardObjects.Add(new EcardLabel { Text = "Front" });
-            Project.Instance.Sheets[0].SoundPath = Files + "Sounds/Effects/chime.mp3";
+            // Joined with backslashes, as the sound form stores them.
+            Project.Instance.Sheets[0].SoundPath = Files + @"Sounds\Effects\chime.mp3";
             Project.Instance.Sheets[0].SoundSeconds = 3;
             Project.Instance.Sheets[3].EcardObjects.Add(new EcardLabel { Text = "Back" });
-            Project.Instance.MusicPath = Files + "Sounds/Effects/long_hum.mp3";
+            Project.Instance.MusicPath = Files + @"Sounds\Effects\long_hum.mp3";
         }
 
         [Fact]
@@ -186,7 +188,7 @@ namespace Tests
             // Letter at 72 dpi: a 396 x 612 page each for the front (3 s), the blank inside page
             // (5 s) and the back, stretched from 5 s to the music's end at 22 s.
             Assert.Equal("396,612", Probe(movie, "stream=width,height -select_streams v"));
-            Assert.InRange(double.Parse(Probe(movie, "format=duration"), System.Globalization.CultureInfo.InvariantCulture), 21.5, 23);
+            Assert.InRange(double.Parse(Probe(movie, "format=duration"), CultureInfo.InvariantCulture), 21.5, 23);
             Assert.Equal("audio", Probe(movie, "stream=codec_type -select_streams a"));
         }
 
@@ -273,12 +275,13 @@ namespace Tests
             Assert.Equal("Greeting_Ecard.pdf", Path.GetFileName(pdf));
             Assert.Equal(2, PdfPages(pdf));
 
-            Project.Instance.Sheets[0].SoundPath = Files + "Sounds/Effects/beep.mp3";
+            Project.Instance.Sheets[0].SoundPath = Files + @"Sounds\Effects\beep.mp3";
             Project.Instance.Sheets[0].SoundSeconds = 2;
             Open("EmailAction", form => Click(form, "btnEmail_Click"), Accept);
             string movie = Assert.Single(File.ReadAllLines(mail), l => l.StartsWith("Attachment: ")).Substring(12);
             Assert.Equal("Greeting_Ecard.avi", Path.GetFileName(movie));
-            Assert.Equal("video\naudio", Probe(movie, "stream=codec_type"));
+            // The beep's 2 seconds, then the blank inside page's 5.
+            Assert.InRange(double.Parse(Probe(movie, "stream=duration -select_streams a"), CultureInfo.InvariantCulture), 6.5, 7.5);
         }
 
         [Fact]

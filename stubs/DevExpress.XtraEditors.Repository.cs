@@ -79,7 +79,11 @@ namespace DevExpress.XtraEditors.Repository
             set
             {
                 _textEditStyle = value;
+                string text = _owner.Text;
                 _owner.DropDownStyle = value == TextEditStyles.HideTextEditor ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
+                // The edit value set before stays shown, as the list item with its text.
+                if (_owner.DropDownStyle == ComboBoxStyle.DropDownList)
+                    _owner.SelectedIndex = _owner.Items.IndexOf(text);
             }
         }
     }

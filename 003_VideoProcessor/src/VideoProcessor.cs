@@ -268,8 +268,10 @@ namespace VideoProcessor
 				string commandLine = "";
 				if (!String.IsNullOrEmpty(_soundFileNames[i]))
 				{
+					// The card keeps its sound paths joined with backslashes, which ffmpeg here
+					// cannot open: they go on the command line joined with '/'.
 					commandLine = String.Format("-ss 00:00:00 -t {0} -i \"{1}\" \"{2}/sound_cutted{3}.wav\"", 
-						_pageTimeDuration[i], EscapeArgument(_soundFileNames[i]), _dataDirectoryName, i);
+						_pageTimeDuration[i], EscapeArgument(_soundFileNames[i].Replace('\\', '/')), _dataDirectoryName, i);
 				}
 				else
 				{
@@ -382,7 +384,7 @@ namespace VideoProcessor
 			if (!String.IsNullOrEmpty(_musicFileName))
 			{
 				commandLine = String.Format("-ss 00:00:00 -t {0} -i \"{1}\" \"{2}/music_cutted.wav\"", 
-					pageDuration, EscapeArgument(_musicFileName), _dataDirectoryName);
+					pageDuration, EscapeArgument(_musicFileName.Replace('\\', '/')), _dataDirectoryName);
 			}
 			else
 			{
