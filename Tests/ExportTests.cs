@@ -242,6 +242,7 @@ namespace Tests
             string printed = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             DateTime start = DateTime.Now.AddSeconds(-1);
             _main = MainFormRunner.Create(BackgroundFormatEnum.HalfFoldTall);
+            Project.Instance.Sheets[0].SolidColor = new SerializableColor(Color.Red);
             Open("PrintAction", form =>
             {
                 Set(form, 0, 0, 0, 0);
@@ -261,7 +262,12 @@ namespace Tests
                     // Not printed yet, or still being written.
                 }
             Assert.Equal(2, pages);
+            // The front fills the top half of the first sheet, 8.5 x 5.5 inches: red at 7 x 5 inches.
+            string png = _folder + "printed.png";
+            Process.Start(new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=png16m -r10 -dLastPage=1 -sOutputFile=\"" + png + "\" \"" + pdf + "\"") { UseShellExecute = false }).WaitForExit();
             File.Delete(pdf);
+            using (Bitmap page = new Bitmap(png))
+                Assert.Equal(Color.Red.ToArgb(), page.GetPixel(70, 50).ToArgb());
         }
 
         [Fact]

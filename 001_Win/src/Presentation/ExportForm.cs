@@ -608,9 +608,11 @@ namespace Win.Presentation
         private int _pageIndex = 0;
         void image_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            // Each page image is drawn at the top-left of the printed page. Printing continues
-            // until every image in _images has been used.
-            e.Graphics.DrawImage(_images[_pageIndex], new Point(0, 0));
+            // Each page image is drawn at the top-left of the printed page, at its size in
+            // hundredths of an inch (the printer's unit; libgdiplus would take each pixel for one).
+            // Printing continues until every image in _images has been used.
+            Image page = _images[_pageIndex];
+            e.Graphics.DrawImage(page, 0, 0, page.Width * 100f / page.HorizontalResolution, page.Height * 100f / page.VerticalResolution);
             _pageIndex++;
             e.HasMorePages = _pageIndex < _images.Length;
         }
