@@ -126,11 +126,11 @@ namespace Tests
         {
             _main = MainFormRunner.Create(BackgroundFormatEnum.HalfFoldTall);
             Project.Instance.Sheets[0].EcardObjects.Add(new EcardLabel { Text = "Front" });
-            // Joined with backslashes, as the sound form stores them.
+            // Joined with backslashes, as the sound form stores it.
             Project.Instance.Sheets[0].SoundPath = Files + @"Sounds\Effects\chime.mp3";
             Project.Instance.Sheets[0].SoundSeconds = 3;
             Project.Instance.Sheets[3].EcardObjects.Add(new EcardLabel { Text = "Back" });
-            Project.Instance.MusicPath = Files + @"Sounds\Effects\long_hum.mp3";
+            Project.Instance.MusicPath = Files + "Sounds/Effects/long_hum.mp3";
         }
 
         [Fact]
@@ -198,7 +198,6 @@ namespace Tests
             MovieCard();
             string movie = _folder + "card.avi";
             Thread thread = null;
-            string closeText = null;
             Open("ExportAction", form =>
             {
                 Click(form, "btnMovie_Click");
@@ -206,13 +205,11 @@ namespace Tests
                     Thread.Sleep(50);
                 Thread.Sleep(500);
                 thread = MainFormRunner.Field<Thread>(form, "_creatingMovieThread");
-                Click(form, "btnClose_Click");
-                closeText = MainFormRunner.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnClose").Text;
-                Click(form, "btnClose_Click");
+                // The button reads Cancel now; it also closes the dialog (its DialogResult).
+                MainFormRunner.Field<DevExpress.XtraEditors.SimpleButton>(form, "btnClose").PerformClick();
             }, dialog => SaveAs(dialog, movie));
 
             Assert.True(thread.Join(10000));
-            Assert.Equal("Close", closeText);
             Assert.False(File.Exists(movie));
         }
 
