@@ -460,8 +460,8 @@ namespace Win.Presentation
                     break;
                 case BackgroundColorTypeEnum.LinearGradient:
                     ceBackgroundSolidColor.Enabled = false;
-                    ceBackgroundRadialGradientStartColor.Enabled = true;
-                    ceBackgroundRadialGradientEndColor.Enabled = true;
+                    ceBackgroundRadialGradientStartColor.Enabled = false;
+                    ceBackgroundRadialGradientEndColor.Enabled = false;
                     ceBackgroundLinearGradientStartColor.Enabled = true;
                     ceBackgroundLinearGradientEndColor.Enabled = true;
                     tbBackgroundAngle.Enabled = true;

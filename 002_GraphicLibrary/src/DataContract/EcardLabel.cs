@@ -249,7 +249,7 @@ namespace DataContract
 				}
 
 				// RotateAngle is in degrees, so 90 becomes π/2.
-				float angle = RotateAngle / 180 * (float)Math.PI;
+				float angle = RotateAngle / 180f * (float)Math.PI;
 
 				switch (staticBorderIndex)
 				{
