@@ -70,11 +70,6 @@ namespace Tests
             MainFormRunner.Call(form, handler, null, new ToolStripItemClickedEventArgs(MainFormRunner.Field<ToolStripItem>(form, item)));
         }
 
-        private static void Click(MainForm form, string handler)
-        {
-            MainFormRunner.Call(form, handler, null, EventArgs.Empty);
-        }
-
         private static EcardBase Object(int index)
         {
             return Project.Instance.Sheets[(int)Context.SelectedSheet].EcardObjects[index];
@@ -161,7 +156,7 @@ namespace Tests
                     new PointF(225, 400), new PointF(0, 400), new PointF(0, 0) }, places);
                 for (int i = alignments.Length - 1; i >= 0; i--)
                 {
-                    Click(form, "btnUndo_Click");
+                    MainFormRunner.Click(form, "btnUndo_Click");
                     Assert.Equal(places[i], new PointF(Object(0).Left, Object(0).Top));
                 }
             }
@@ -190,9 +185,9 @@ namespace Tests
                         () => Key(form, Keys.Left),
                         () => MainFormRunner.Call(form, "pnlMain_MouseWheel", null, new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120)),
                         () => MainFormRunner.Field<TrackBarControl>(form, "tbIconOpacity").Value = 100,
-                        () => { Click(form, "btnCopy_Click"); Click(form, "btnPaste_Click"); },
-                        () => Click(form, "btnCut_Click"),
-                        () => { Select(form, Screen(109, 10)); Click(form, "btnDelete_Click"); },
+                        () => { MainFormRunner.Click(form, "btnCopy_Click"); MainFormRunner.Click(form, "btnPaste_Click"); },
+                        () => MainFormRunner.Click(form, "btnCut_Click"),
+                        () => { Select(form, Screen(109, 10)); MainFormRunner.Click(form, "btnDelete_Click"); },
                     };
                     for (int i = 0; i < changes.Length; i++)
                     {
@@ -211,13 +206,13 @@ namespace Tests
 
                     for (int i = changes.Length - 1; i >= 0; i--)
                     {
-                        Click(form, "btnUndo_Click");
+                        MainFormRunner.Click(form, "btnUndo_Click");
                         Assert.Equal(states[i], Serializer.SaveToString(Project.Instance));
                     }
                     Assert.True(!undo.Enabled && redo.Enabled);
                     for (int i = 1; i <= changes.Length; i++)
                     {
-                        Click(form, "btnRedo_Click");
+                        MainFormRunner.Click(form, "btnRedo_Click");
                         Assert.Equal(states[i], Serializer.SaveToString(Project.Instance));
                     }
                     Assert.True(undo.Enabled && !redo.Enabled);
@@ -237,11 +232,11 @@ namespace Tests
             {
                 SimpleButton front = MainFormRunner.Field<SimpleButton>(form, "btnSheetFront");
                 Image thumbnail = front.Image;
-                Click(form, "btnText_Click");
-                Click(form, "btnSheetInside1_Click");
+                MainFormRunner.Click(form, "btnText_Click");
+                MainFormRunner.Click(form, "btnSheetInside1_Click");
                 Assert.Equal(SheetEnum.Inside1, Context.SelectedSheet);
                 Assert.NotSame(thumbnail, front.Image);
-                Click(form, "btnText_Click");
+                MainFormRunner.Click(form, "btnText_Click");
                 Item(form, "viewToolStripMenuItem_DropDownItemClicked", "backViewToolStripMenuItem");
                 Assert.Equal(SheetEnum.Back, Context.SelectedSheet);
                 Assert.True(MainFormRunner.Field<ToolStripMenuItem>(form, "backViewToolStripMenuItem").Checked);
@@ -268,22 +263,22 @@ namespace Tests
                 // view scrolled to the bottom stays there.
                 ScrollBar bar = MainFormRunner.Field<ScrollBar>(form, "vScrollBar1");
                 ScrollBar across = MainFormRunner.Field<ScrollBar>(form, "hScrollBar1");
-                Click(form, "btnZoomIn_Click");
+                MainFormRunner.Click(form, "btnZoomIn_Click");
                 Assert.Equal(-across.Minimum, across.Maximum - across.LargeChange + 1);
                 bar.Value = bar.Maximum - bar.LargeChange + 1;
                 Assert.Equal(bar.Value, Context.ScrollY);
-                Click(form, "btnZoomOut_Click");
-                Click(form, "btnZoomOut_Click");
+                MainFormRunner.Click(form, "btnZoomOut_Click");
+                MainFormRunner.Click(form, "btnZoomOut_Click");
                 Assert.Equal(0.9, Context.Zoom, 3);
                 Assert.Equal(bar.Maximum - bar.LargeChange + 1, Context.ScrollY);
                 SpinEdit zoom = MainFormRunner.Field<SpinEdit>(form, "seZoom");
                 zoom.Value = 300;
-                Click(form, "btnZoomIn_Click");
+                MainFormRunner.Click(form, "btnZoomIn_Click");
                 Assert.Equal(3, Context.Zoom, 3);
                 zoom.Value = 10;
-                Click(form, "btnZoomOut_Click");
+                MainFormRunner.Click(form, "btnZoomOut_Click");
                 Assert.Equal(0.3, Context.Zoom, 3);
-                Click(form, "btnZoomOriginal_Click");
+                MainFormRunner.Click(form, "btnZoomOriginal_Click");
                 Assert.Equal(1, Context.Zoom, 3);
             }
         }
@@ -301,14 +296,14 @@ namespace Tests
                     string template = Path.Combine(folder, "Templates", "Wide", "card.ewp");
                     new Bitmap(20, 10).Save(Path.ChangeExtension(template, ".png"));
                     // The file dialogs hand their path to Save and OpenProject (Mono's dialogs are left out here).
-                    Click(form, "btnText_Click");
+                    MainFormRunner.Click(form, "btnText_Click");
                     Project.Instance.FilePath = template;
                     using (MainFormRunner.Answer(DialogResult.OK))
                         Key(form, Keys.Control | Keys.S);
                     Object(0).Left = 77;
                     using (MainFormRunner.Answer(DialogResult.OK))
-                        Click(form, "btnSave_Click");
-                    Click(form, "btnText_Click");
+                        MainFormRunner.Click(form, "btnSave_Click");
+                    MainFormRunner.Click(form, "btnText_Click");
                     using (MainFormRunner.Answer(DialogResult.Cancel))
                         Key(form, Keys.Control | Keys.O);
                     Assert.Equal(2, Project.Instance.Sheets[0].EcardObjects.Count);
@@ -316,12 +311,12 @@ namespace Tests
                     Assert.Equal(77, Object(0).Left);
                     Assert.Single(Project.Instance.Sheets[0].EcardObjects);
 
-                    Click(form, "btnText_Click");
+                    MainFormRunner.Click(form, "btnText_Click");
                     using (MainFormRunner.Answer(DialogResult.Cancel))
-                        Click(form, "btnNew_Click");
+                        MainFormRunner.Click(form, "btnNew_Click");
                     Assert.Empty(form.OwnedForms.OfType<WelcomeForm>());
                     using (MainFormRunner.Answer(DialogResult.No, DialogResult.Cancel))
-                        Click(form, "btnNew_Click");
+                        MainFormRunner.Click(form, "btnNew_Click");
                     Assert.Single(form.OwnedForms.OfType<WelcomeForm>());
 
                     form.CreateProject(BackgroundFormatEnum.HalfFoldTall);

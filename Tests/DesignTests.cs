@@ -84,41 +84,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// Pumps messages until done, as the objects are added on a thread of their own.
-        /// </summary>
-        private static void WaitFor(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while (!done() && DateTime.Now < end)
-                Application.DoEvents();
-            Assert.True(done());
-        }
-
-        /// <summary>
-        /// Runs act on the dialog of type T that open shows modally; a dialog act leaves open is
-        /// closed, and what act throws is thrown once the dialog is gone.
-        /// </summary>
-        private static void InDialog<T>(Action open, Action<T> act) where T : Form
-        {
-            Exception error = null;
-            using (Timer timer = new Timer { Interval = 200 })
-            {
-                timer.Tick += delegate
-                {
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                    if (dialog == null) return;
-                    timer.Stop();
-                    try { act(dialog); }
-                    catch (Exception ex) { error = ex; }
-                    if (dialog.Visible) dialog.Close();
-                };
-                timer.Start();
-                open();
-            }
-            if (error != null) throw error;
-        }
-
-        /// <summary>
         /// Picks the picture at index in the picker: one click (focus) previews it, then OK adds it.
         /// </summary>
         private static void Choose(SelectEcardObjectForm picker, int type, int index)
@@ -211,16 +176,16 @@ namespace Tests
         public void ClipartFromThePickerBecomesAnIconEditedFromTheRightPanel()
         {
             Image preview = null;
-            InDialog<SelectEcardObjectForm>(() => F<SimpleButton>("btnGraphic").PerformClick(), picker =>
+            MainFormRunner.InDialog<SelectEcardObjectForm>(() => F<SimpleButton>("btnGraphic").PerformClick(), picker =>
             {
                 PictureEdit picture = MainFormRunner.Field<List<PictureEdit>>(picker, "_images").Single(p => p.Tag.ToString().EndsWith("b.png"));
                 picture.Select();
                 PictureBox box = MainFormRunner.Field<PictureBox>(picker, "pbPreview");
-                WaitFor(() => box.BackgroundImage != null && box.BackgroundImage.Width == 60);
+                MainFormRunner.WaitFor(() => box.BackgroundImage != null && box.BackgroundImage.Width == 60);
                 preview = box.BackgroundImage;
                 MainFormRunner.Call(picker, "pe_DoubleClick", picture, EventArgs.Empty);
             });
-            WaitFor(() => Sheet.EcardObjects.Count == 1);
+            MainFormRunner.WaitFor(() => Sheet.EcardObjects.Count == 1);
             EcardIcon icon = (EcardIcon)Sheet.EcardObjects[0];
             Assert.Equal(new Size(60, 40), preview.Size);
             Assert.Equal(new SizeF(60, 40), icon.SizeF);
@@ -244,8 +209,8 @@ namespace Tests
         [Fact]
         public void ShapeFromThePickerIsDrawnInTheShapeColour()
         {
-            InDialog<SelectEcardObjectForm>(() => F<SimpleButton>("btnShape").PerformClick(), picker => Choose(picker, 0, 0));
-            WaitFor(() => Sheet.EcardObjects.Count == 1);
+            MainFormRunner.InDialog<SelectEcardObjectForm>(() => F<SimpleButton>("btnShape").PerformClick(), picker => Choose(picker, 0, 0));
+            MainFormRunner.WaitFor(() => Sheet.EcardObjects.Count == 1);
             EcardShape shape = (EcardShape)Sheet.EcardObjects[0];
             Assert.Equal(new SizeF(80, 60), shape.SizeF);
             Select(shape);
@@ -263,10 +228,10 @@ namespace Tests
         [Fact]
         public void BackgroundPanelSetsPictureBorderColoursAndFlips()
         {
-            InDialog<SelectEcardObjectForm>(() => F<SimpleButton>("btnBackground").PerformClick(), picker => Choose(picker, 0, 0));
-            WaitFor(() => Sheet.BackgroundImageBm != null);
-            InDialog<SelectEcardObjectForm>(() => F<SimpleButton>("btnBackgroundLibrary").PerformClick(), picker => Choose(picker, 1, 0));
-            WaitFor(() => Sheet.BorderImageBm != null);
+            MainFormRunner.InDialog<SelectEcardObjectForm>(() => F<SimpleButton>("btnBackground").PerformClick(), picker => Choose(picker, 0, 0));
+            MainFormRunner.WaitFor(() => Sheet.BackgroundImageBm != null);
+            MainFormRunner.InDialog<SelectEcardObjectForm>(() => F<SimpleButton>("btnBackgroundLibrary").PerformClick(), picker => Choose(picker, 1, 0));
+            MainFormRunner.WaitFor(() => Sheet.BorderImageBm != null);
             Assert.True(Sheet.LockBorderRation);
             Assert.Equal(Color.Red.ToArgb(), PixelAt(0, -100).ToArgb());
 
@@ -288,16 +253,16 @@ namespace Tests
         [Fact]
         public void AddedImageSentimentAndDroppedFileJoinTheSheet()
         {
-            InDialog<AddImageForm>(() => F<SimpleButton>("btnAddImage").PerformClick(), add =>
+            MainFormRunner.InDialog<AddImageForm>(() => F<SimpleButton>("btnAddImage").PerformClick(), add =>
             {
                 MainFormRunner.Field<PictureEdit>(add, "peImage").Image = new Bitmap(1100, 440);
                 MainFormRunner.Field<SimpleButton>(add, "btnOk").PerformClick();
             });
-            InDialog<SelectSentimentForm>(() => Click("insertToolStripMenuItem", "sentimentToolStripMenuItem"),
+            MainFormRunner.InDialog<SelectSentimentForm>(() => Click("insertToolStripMenuItem", "sentimentToolStripMenuItem"),
                 sentiments => MainFormRunner.Field<SimpleButton>(sentiments, "btnOk").PerformClick());
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { _folder + "Preview/Clipart/Cat/b.png" });
             MainFormRunner.Call(_form, "MainForm_DragDrop", _form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy));
-            WaitFor(() => Sheet.EcardObjects.Count == 3);
+            MainFormRunner.WaitFor(() => Sheet.EcardObjects.Count == 3);
 
             Assert.Equal(new SizeF(550, 220), Sheet.EcardObjects[0].SizeF);
             Assert.Equal("Thank you", ((EcardLabel)Sheet.EcardObjects[1]).Text);

@@ -95,11 +95,6 @@ namespace Tests
             return Accept(dialog);
         }
 
-        private static void Click(ExportForm form, string handler)
-        {
-            MainFormRunner.Call(form, handler, null, EventArgs.Empty);
-        }
-
         private static DialogResult Accept(Form dialog)
         {
             ((Button)dialog.AcceptButton).PerformClick();
@@ -144,7 +139,7 @@ namespace Tests
                 Open("ExportAction", form =>
                 {
                     Set(form, 1, 1, 0.5m, 1m);
-                    Click(form, "btnImage_Click");
+                    MainFormRunner.Click(form, "btnImage_Click");
                 }, dialog => SaveAs(dialog, card, type));
 
             Assert.Equal(types.SelectMany(t => new[] { card + 0 + t, card + 1 + t }).OrderBy(f => f), Directory.GetFiles(_folder, "card*").OrderBy(f => f));
@@ -169,7 +164,7 @@ namespace Tests
             Open("ExportAction", form =>
             {
                 Set(form, 0, 2, 0, 0);
-                Click(form, "btnPdf_Click");
+                MainFormRunner.Click(form, "btnPdf_Click");
             }, dialog => SaveAs(dialog, pdf));
 
             // A quarter-fold card prints on one Executive page (7.25 x 10.5 inches).
@@ -183,7 +178,7 @@ namespace Tests
         {
             MovieCard();
             string movie = _folder + "card.avi";
-            Open("ExportAction", form => Click(form, "btnMovie_Click"), dialog => SaveAs(dialog, movie));
+            Open("ExportAction", form => MainFormRunner.Click(form, "btnMovie_Click"), dialog => SaveAs(dialog, movie));
 
             // Letter at 72 dpi: a 396 x 612 page each for the front (3 s), the blank inside page
             // (5 s) and the back, stretched from 5 s to the music's end at 22 s.
@@ -200,7 +195,7 @@ namespace Tests
             Thread thread = null;
             Open("ExportAction", form =>
             {
-                Click(form, "btnMovie_Click");
+                MainFormRunner.Click(form, "btnMovie_Click");
                 while (MainFormRunner.Field<object>(form, "_videoProcessor") == null)
                     Thread.Sleep(50);
                 Thread.Sleep(500);
@@ -220,8 +215,8 @@ namespace Tests
             Open("ExportAction", form =>
             {
                 Set(form, 3, 2, 0, 0);
-                Click(form, "btnPreview_Click");
-                Click(form, "btnClose_Click");
+                MainFormRunner.Click(form, "btnPreview_Click");
+                MainFormRunner.Click(form, "btnClose_Click");
             }, Accept);
 
             // Two Executive pages, whatever quality is chosen.
@@ -243,7 +238,7 @@ namespace Tests
             Open("PrintAction", form =>
             {
                 Set(form, 0, 0, 0, 0);
-                Click(form, "btnPrint_Click");
+                MainFormRunner.Click(form, "btnPrint_Click");
             }, Accept);
 
             string pdf = null;
@@ -273,14 +268,14 @@ namespace Tests
             string mail = Path.Combine(Path.GetTempPath(), "card-editor-mail.txt");
             _main = MainFormRunner.Create(BackgroundFormatEnum.HalfFoldTall);
             Project.Instance.Sheets[0].EcardObjects.Add(new EcardLabel { Text = "Front" });
-            Open("EmailAction", form => Click(form, "btnEmail_Click"), Accept);
+            Open("EmailAction", form => MainFormRunner.Click(form, "btnEmail_Click"), Accept);
             string pdf = Assert.Single(File.ReadAllLines(mail), l => l.StartsWith("Attachment: ")).Substring(12);
             Assert.Equal("Greeting_Ecard.pdf", Path.GetFileName(pdf));
             Assert.Equal(2, PdfPages(pdf));
 
             Project.Instance.Sheets[0].SoundPath = Files + @"Sounds\Effects\beep.mp3";
             Project.Instance.Sheets[0].SoundSeconds = 2;
-            Open("EmailAction", form => Click(form, "btnEmail_Click"), Accept);
+            Open("EmailAction", form => MainFormRunner.Click(form, "btnEmail_Click"), Accept);
             string movie = Assert.Single(File.ReadAllLines(mail), l => l.StartsWith("Attachment: ")).Substring(12);
             Assert.Equal("Greeting_Ecard.avi", Path.GetFileName(movie));
             // The beep's 2 seconds, then the blank inside page's 5.
@@ -308,15 +303,15 @@ namespace Tests
             Open("ExportAction", form =>
             {
                 Set(form, 1, 0, 0, 0);
-                Click(form, "btnPdf_Click");
-                Click(form, "btnClose_Click");
+                MainFormRunner.Click(form, "btnPdf_Click");
+                MainFormRunner.Click(form, "btnClose_Click");
             }, answer);
             Assert.False(File.Exists(hiQuality) || File.Exists(pdf));
 
             Open("ExportAction", form =>
             {
                 Set(form, 1, 0, 0, 0);
-                Click(form, "btnPdf_Click");
+                MainFormRunner.Click(form, "btnPdf_Click");
             }, answer);
 
             long bytes = new FileInfo(LibraryServer.Folder + "Files/HiQuality/Clipart/Party/star.png").Length;

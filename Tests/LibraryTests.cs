@@ -108,11 +108,11 @@ namespace Tests
             using (MainForm form = MainFormRunner.Create(BackgroundFormatEnum.HalfFoldTall))
             {
                 MainFormRunner.Call(form, "CheckIsInBlackList");
-                WaitFor(() => Context.License.IsTrial);
+                MainFormRunner.WaitFor(() => Context.License.IsTrial);
             }
 
             // The settings as the next start reads them.
-            WaitFor(() => (string)((ApplicationSettingsBase)Activator.CreateInstance(_lib.GetType(), true))["sn"] == "A");
+            MainFormRunner.WaitFor(() => (string)((ApplicationSettingsBase)Activator.CreateInstance(_lib.GetType(), true))["sn"] == "A");
         }
 
         [Fact]
@@ -148,7 +148,7 @@ namespace Tests
         {
             DateTime before = DateTime.Now;
             RemoteFilesManager.Run(isManual);
-            WaitFor(() => (DateTime)_win["LastDownloadDate"] >= before && !RemoteFilesManager.IsDownloading);
+            MainFormRunner.WaitFor(() => (DateTime)_win["LastDownloadDate"] >= before && !RemoteFilesManager.IsDownloading);
         }
 
         /// <summary>
@@ -161,19 +161,9 @@ namespace Tests
             using (CheckForUpdatesForm form = new CheckForUpdatesForm())
             {
                 form.Show();
-                WaitFor(() => !form.Visible);
+                MainFormRunner.WaitFor(() => !form.Visible);
             }
             return RemoteFilesManager.DownloadFilesCount;
-        }
-
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 500 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done());
         }
 
         private static ApplicationSettingsBase Settings(Type typeInAssembly, string name)

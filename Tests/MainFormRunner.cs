@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using DataContract;
 using Win.Presentation;
 
@@ -29,6 +31,51 @@ namespace Tests
         {
             return target.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(target, args);
+        }
+
+        /// <summary>
+        /// Raises a click handler of the form by its name.
+        /// </summary>
+        public static void Click(object form, string handler)
+        {
+            Call(form, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Pumps messages until done, for work that runs on a thread of its own.
+        /// </summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 500 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Xunit.Assert.True(done());
+        }
+
+        /// <summary>
+        /// Runs act on the dialog of type T that open shows modally; a dialog act leaves open is
+        /// closed, and what act throws is thrown once the dialog is gone.
+        /// </summary>
+        public static void InDialog<T>(Action open, Action<T> act) where T : Form
+        {
+            Exception error = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                    if (dialog == null) return;
+                    timer.Stop();
+                    try { act(dialog); }
+                    catch (Exception ex) { error = ex; }
+                    if (dialog.Visible) dialog.Close();
+                };
+                timer.Start();
+                open();
+            }
+            if (error != null) throw error;
         }
 
         /// <summary>

@@ -19,17 +19,9 @@ namespace Tests
 
         public SoundFormTests()
         {
-            // The popup lists FilesFolder + "Sounds\" (or "Musics\"); without MONO_IOMAP that is a
-            // folder named with the backslash, so the shipped files are copied into one.
-            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_Win/Files");
-            foreach (string file in Directory.GetFiles(shipped + "/Sounds", "*.mp3", SearchOption.AllDirectories)
-                .Concat(Directory.GetFiles(shipped + "/Musics", "*.mp3", SearchOption.AllDirectories)))
-            {
-                FileInfo f = new FileInfo(file);
-                Directory.CreateDirectory(Path.Combine(_folder, f.Directory.Parent.Name + "\\", f.Directory.Name));
-                f.CopyTo(Path.Combine(_folder, f.Directory.Parent.Name + "\\", f.Directory.Name, f.Name));
-            }
-            Config.FilesFolder = _folder + "/";
+            // The popup lists the shipped Files\Sounds and Files\Musics.
+            Directory.CreateDirectory(_folder);
+            Config.FilesFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_Win/Files/");
             Context.Graphics = Graphics.FromImage(new Bitmap(10, 10));
             Project.Create(BackgroundFormatEnum.HalfFoldTall);
         }
@@ -50,7 +42,7 @@ namespace Tests
             {
                 DataGridView grid = MainFormRunner.Field<DataGridView>(form, "gridSound");
                 grid.CurrentCell = grid.Rows[1].Cells[3];
-                Drive<SelectSoundPopupForm>(() => MainFormRunner.Call(form, "gridSound_CellClick", grid, new DataGridViewCellEventArgs(3, 1)), popup =>
+                MainFormRunner.InDialog<SelectSoundPopupForm>(() => MainFormRunner.Call(form, "gridSound_CellClick", grid, new DataGridViewCellEventArgs(3, 1)), popup =>
                 {
                     DataGridView list = MainFormRunner.Field<DataGridView>(popup, "gridSound");
                     files = list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value).ToArray();
@@ -76,7 +68,7 @@ namespace Tests
         {
             using (SelectSoundForm form = Open())
             {
-                Drive<SelectSoundPopupForm>(() => MainFormRunner.Field<SimpleButton>(form, "btnChangeMusic").PerformClick(), popup =>
+                MainFormRunner.InDialog<SelectSoundPopupForm>(() => MainFormRunner.Field<SimpleButton>(form, "btnChangeMusic").PerformClick(), popup =>
                 {
                     DataGridView list = MainFormRunner.Field<DataGridView>(popup, "gridSound");
                     list.CurrentCell = list.Rows[1].Cells[0];
@@ -164,31 +156,6 @@ namespace Tests
             grid.BeginEdit(true);
             grid.EditingControl.Text = text;
             grid.EndEdit();
-        }
-
-        /// <summary>
-        /// Runs open, which shows a T as a dialog, and acts on that dialog from within its modal loop;
-        /// a failure in act closes the dialog and is thrown here.
-        /// </summary>
-        private static void Drive<T>(Action open, Action<T> act) where T : Form
-        {
-            Exception error = null;
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += delegate
-                {
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null)
-                        return;
-                    timer.Stop();
-                    try { act(dialog); }
-                    catch (Exception e) { error = e; dialog.Close(); }
-                };
-                timer.Start();
-                open();
-            }
-            if (error != null)
-                throw error;
         }
     }
 }

@@ -187,7 +187,7 @@ namespace Win.Presentation
             frm.ShowDialog();
         }
 
-        private void TextAction()
+        internal DataContract.EcardLabel TextAction()
         {
             UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
             DataContract.EcardLabel ecardObject = new DataContract.EcardLabel();
@@ -195,6 +195,7 @@ namespace Win.Presentation
             ecardObject.Top = (float)Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
             DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].EcardObjects.Add(ecardObject);
             PnlMainRefresh();
+            return ecardObject;
         }
 
         private void SoundAction()

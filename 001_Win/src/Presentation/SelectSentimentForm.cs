@@ -168,19 +168,15 @@ namespace Win.Presentation
         }
 
         /// <summary>
-        /// Adds the text the way a new text object is added: undo step first, then a label at the
-        /// middle of the design panel.
+        /// Adds the text as a new text object is added (undo step, label at the middle of the
+        /// design panel), then shows it.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(memoText.Text)) return;
-            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
-            DataContract.EcardLabel ecardObject = new DataContract.EcardLabel();
-            ecardObject.Text = memoText.Text;
-            ecardObject.Left = (float)Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
-            ecardObject.Top = (float)Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
-            DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].EcardObjects.Add(ecardObject);
-            (Tag as MainForm).PnlMainRefresh();
+            MainForm mainForm = Tag as MainForm;
+            mainForm.TextAction().Text = memoText.Text;
+            mainForm.PnlMainRefresh();
             Close();
         }
     }

@@ -302,8 +302,8 @@ namespace Win.Presentation
                             DevExpress.XtraEditors.PictureEdit pe = new DevExpress.XtraEditors.PictureEdit();
                             pe.Size = new System.Drawing.Size(IMAGE_WIDTH, IMAGE_WIDTH);                            
 
-                            // GDI+ under Mono opens the file itself, past MONO_IOMAP: the path is joined with '/'.
-                            pe.Image = System.Drawing.Image.FromFile(files[i].Replace('\\', '/'));
+                            // GDI+ under Mono opens the file itself, past MONO_IOMAP: the path goes in this system's separators.
+                            pe.Image = System.Drawing.Image.FromFile(files[i].Replace('\\', Path.DirectorySeparatorChar));
                             // The thumbnail stands for the .ewp project with the same base name in
                             // the same folder, e.g. "Birthday\a.png" selects "Birthday\a.ewp". Two
                             // images sharing a base name open the same project.
