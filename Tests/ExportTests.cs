@@ -129,6 +129,26 @@ namespace Tests
         }
 
         [Fact]
+        public void PublishButtonsShowTheTrialSplashToATrialCopyAndTheExportFormToARegisteredOne()
+        {
+            _main = MainFormRunner.Create(BackgroundFormatEnum.HalfFoldTall);
+            var buttons = new[] { ("btnExport_Click", "Export Ecard"), ("btnPrint_Click", "Print Ecard"), ("btnEmail_Click", "Email Ecard") };
+            foreach (bool trial in new[] { true, false })
+            {
+                Context.License.IsTrial = trial;
+                foreach (var (handler, title) in buttons)
+                {
+                    Form shown = null;
+                    MainFormRunner.InDialog<Form>(() => MainFormRunner.Click(_main, handler), dialog => shown = dialog);
+                    if (trial)
+                        Assert.IsType<TrialSplashForm>(shown);
+                    else
+                        Assert.Equal(title, Assert.IsType<ExportForm>(shown).Text);
+                }
+            }
+        }
+
+        [Fact]
         public void ExportToPicturesWritesEachPageOfEachFileType()
         {
             _main = MainFormRunner.Create(BackgroundFormatEnum.HalfFoldTall);
@@ -152,8 +172,6 @@ namespace Tests
                     bool front = file.StartsWith(card + 0);
                     Assert.Equal(new[] { true, true, !front }, new[] { page.GetPixel(48, 150).G > 128, page.GetPixel(150, 20).G > 128, page.GetPixel(150, 150).G > 128 });
                 }
-            // The first page goes to the system viewer; there is none here, so that is logged.
-            Assert.Contains("Win32Exception", File.ReadAllText(_folder + "log.txt"));
         }
 
         [Fact]

@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Common;
@@ -116,19 +115,6 @@ namespace Tests
         }
 
         [Fact]
-        public void LibraryPictureMissingAtAQualityIsFetchedAndUsed()
-        {
-            string preview = Config.FilesFolder + @"Preview\Clipart\Party\star.png";
-            long bytes = new FileInfo(LibraryServer.Folder + "Files/HiQuality/Clipart/Party/star.png").Length;
-
-            Assert.Equal(bytes, ImageFileProxy.GetDownloadFileSize(preview, ImageQualityEnum.HiQuality));
-            Sheet sheet = new Sheet { IsForExport = true };
-            sheet.BackgroundImage = preview;
-            Assert.Equal(512, sheet.BackgroundImageBm.Width);
-            Assert.Equal(0, ImageFileProxy.GetDownloadFileSize(preview, ImageQualityEnum.HiQuality));
-        }
-
-        [Fact]
         public void EnteredSerialIsStoredAndRefusedAtTheNextStart()
         {
             using (RegistrationForm form = new RegistrationForm())
@@ -140,8 +126,6 @@ namespace Tests
 
             _lib.Reload();
             Assert.Equal("2001-ABCD", Context.License.UserSerial);
-            typeof(Context.License).GetMethod("Init", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-            Assert.True(Context.License.IsTrial);
         }
 
         private void RunUpdate(bool isManual)

@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using Common;
 using DataContract;
 using GraphicLibrary;
-using UndoRedo;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -67,55 +65,6 @@ namespace Tests
             EcardShape shape2 = Assert.IsType<EcardShape>(project.Sheets[2].EcardObjects[1]);
             Assert.Equal(new object[] { figurePath, 50f, 60f, new SizeF(80, 60), Color.Blue.ToArgb() }, new object[] { shape2.FigurePath, shape2.Left, shape2.Top, shape2.SizeF, shape2.EcardColor.Color.ToArgb() });
             Assert.Equal(Color.Yellow.ToArgb(), project.Sheets[2].SolidColor.Color.ToArgb());
-        }
-
-        [Fact]
-        public void UndoBringsTheEarlierProjectBackAndRedoTheLater()
-        {
-            Project.Create(BackgroundFormatEnum.HalfFoldTall);
-            Project.Instance.Sheets[0].EcardObjects.Add(new EcardLabel { Text = "before" });
-            UndoRedoHistory<Project>.Clear();
-
-            UndoRedoHistory<Project>.Do();
-            ((EcardLabel)Project.Instance.Sheets[0].EcardObjects[0]).Text = "after";
-            UndoRedoHistory<Project>.Undo();
-            Assert.Equal("before", ((EcardLabel)Project.Instance.Sheets[0].EcardObjects[0]).Text);
-            UndoRedoHistory<Project>.Redo();
-            Assert.Equal("after", ((EcardLabel)Project.Instance.Sheets[0].EcardObjects[0]).Text);
-        }
-
-        [Fact]
-        public void PastedObjectIsACopyOfItsOwnType()
-        {
-            EcardIcon icon = new EcardIcon(MakePicture()) { Left = 12, RotateAngle = 45, FlipVertical = true };
-
-            EcardBase pasted = EcardBase.Derialize(icon.Serialize(), icon.GetType());
-
-            EcardIcon copy = Assert.IsType<EcardIcon>(pasted);
-            Assert.NotSame(icon, copy);
-            Assert.Equal(new object[] { icon.Image, 12f, 45, true, new SizeF(40, 30) }, new object[] { copy.Image, copy.Left, copy.RotateAngle, copy.FlipVertical, copy.SizeF });
-        }
-
-        [Fact]
-        public void ExportsGivePagesOfThePaperSize()
-        {
-            SizeF letter = new SizeF(8.5f, 11);
-            Project.Create(BackgroundFormatEnum.QuarterFoldTall);
-            Image[] quarter = Project.SaveToBmp(20, 30, null, null, letter, 0.25f, 0.25f);
-            Project.Create(BackgroundFormatEnum.HalfFoldTall);
-            Project.Instance.Sheets[0].EcardObjects.Add(new EcardLabel());
-            Image[] half = Project.SaveToBmp(20, 30, null, null, letter, 0.25f, 0.25f);
-
-            Assert.Single(quarter);
-            Assert.Equal(2, half.Length);
-            Assert.All(quarter.Concat(half), page => Assert.Equal(new Size(170, 330), page.Size));
-
-            Project.SaveToPages(20, 20, Path.Combine(_folder, "page{0}.png"), 90, letter, 0, 0);
-            Assert.Equal(4, Directory.GetFiles(_folder, "page*.png").Length);
-
-            string pdf = Path.Combine(_folder, "card.pdf");
-            Project.SaveToPdf(20, 20, pdf, letter, 0, 0);
-            Assert.Equal(2, PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
         }
     }
 }

@@ -38,10 +38,6 @@ namespace DevExpress.LookAndFeel
     {
         private UserLookAndFeel _lookAndFeel = new UserLookAndFeel();
 
-        public DefaultLookAndFeel()
-        {
-        }
-
         public DefaultLookAndFeel(IContainer container)
         {
             container.Add(this);

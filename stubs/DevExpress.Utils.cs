@@ -24,7 +24,6 @@ namespace DevExpress.Utils
     {
         private bool _useFont;
         private bool _useBackColor;
-        private bool _useForeColor;
         private bool _useTextOptions;
 
         public bool UseFont
@@ -37,12 +36,6 @@ namespace DevExpress.Utils
         {
             get { return _useBackColor; }
             set { _useBackColor = value; }
-        }
-
-        public bool UseForeColor
-        {
-            get { return _useForeColor; }
-            set { _useForeColor = value; }
         }
 
         public bool UseTextOptions
@@ -114,12 +107,6 @@ namespace DevExpress.Utils
         {
             get { return _owner.BackColor; }
             set { _owner.BackColor = value; }
-        }
-
-        public Color ForeColor
-        {
-            get { return _owner.ForeColor; }
-            set { _owner.ForeColor = value; }
         }
 
         public AppearanceOptions Options

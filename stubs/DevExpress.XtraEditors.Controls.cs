@@ -13,20 +13,12 @@ namespace DevExpress.XtraEditors.Controls
     /// </summary>
     public class EditorButton
     {
-        private ButtonPredefines _kind;
-
         public EditorButton()
         {
         }
 
         public EditorButton(ButtonPredefines kind)
         {
-            _kind = kind;
-        }
-
-        public ButtonPredefines Kind
-        {
-            get { return _kind; }
         }
     }
 }

@@ -14,22 +14,6 @@ namespace DevExpress.XtraEditors
 
     public enum ImageLocation { Default, TopCenter }
 
-    internal static class Borders
-    {
-        public static BorderStyle ToBorderStyle(BorderStyles borderStyle)
-        {
-            switch (borderStyle)
-            {
-                case BorderStyles.Simple:
-                    return BorderStyle.FixedSingle;
-                case BorderStyles.Office2003:
-                    return BorderStyle.Fixed3D;
-                default:
-                    return BorderStyle.None;
-            }
-        }
-    }
-
     public class XtraForm : Form
     {
         private AppearanceObject _appearance;
@@ -128,22 +112,10 @@ namespace DevExpress.XtraEditors
     /// </summary>
     public class PanelControl : Panel
     {
-        private BorderStyles _borderStyle;
-
         public PanelControl()
         {
             SetStyle(ControlStyles.Selectable, true);
             DoubleBuffered = true;
-        }
-
-        public new BorderStyles BorderStyle
-        {
-            get { return _borderStyle; }
-            set
-            {
-                _borderStyle = value;
-                base.BorderStyle = Borders.ToBorderStyle(value);
-            }
         }
 
         /// <summary>
@@ -214,12 +186,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemTextEdit Properties
         {
             get { return _properties; }
-        }
-
-        public object EditValue
-        {
-            get { return Text; }
-            set { Text = Convert.ToString(value); }
         }
     }
 
@@ -404,16 +370,6 @@ namespace DevExpress.XtraEditors
         public ListBoxItemCollection(ListBox owner)
         {
             _owner = owner;
-        }
-
-        public int Count
-        {
-            get { return _owner.Items.Count; }
-        }
-
-        public object this[int index]
-        {
-            get { return _owner.Items[index]; }
         }
 
         public int Add(object item)

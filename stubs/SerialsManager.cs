@@ -5,13 +5,8 @@ namespace SeriousBit.Licensing
 {
     public class SerialsManager
     {
-        private string _developerName;
-        private string _developerSerial;
-
         public SerialsManager(string developerName, string developerSerial)
         {
-            _developerName = developerName;
-            _developerSerial = developerSerial;
         }
 
         public string PublicKey { get; set; }

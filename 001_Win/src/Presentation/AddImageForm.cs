@@ -108,15 +108,7 @@ namespace Win.Presentation
         private void btnBrowse_Click(object sender, EventArgs e)
         {
             if (ofdImage.ShowDialog() != DialogResult.OK) return;
-            try
-            {
-                peImage.Image = Image.FromFile(ofdImage.FileName);
-            }
-            catch (Exception ex)
-            {
-                Common.CLogger.WriteLog(Common.ELogLevel.ERROR, ex.ToString());
-                MessageBox.Show("This file is not a picture.", "Add Image");
-            }
+            peImage.Image = Image.FromFile(ofdImage.FileName);
         }
 
         private void btnOk_Click(object sender, EventArgs e)

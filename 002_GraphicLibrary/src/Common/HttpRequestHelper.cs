@@ -20,22 +20,12 @@ namespace Common
         }
 
         /// <summary>
-        /// Builds the request; data, when given, is sent as a form-encoded body.
+        /// Builds the request.
         /// </summary>
         public static HttpWebRequest GetRequest(string url, string method, string data)
         {
             HttpWebRequest req = (HttpWebRequest)WebRequest.Create(url);
             req.Method = method;
-            if (data != null)
-            {
-                byte[] body = Encoding.UTF8.GetBytes(data);
-                req.ContentType = "application/x-www-form-urlencoded";
-                req.ContentLength = body.Length;
-                using (Stream stream = req.GetRequestStream())
-                {
-                    stream.Write(body, 0, body.Length);
-                }
-            }
             return req;
         }
 

@@ -22,8 +22,8 @@ namespace UndoRedo
 		private static bool inUndoRedo = false;
 
         /// <summary>
-        /// RoundStack has a fixed capacity of 100; the shown code does not say what happens to the
-        /// oldest snapshots once that is exceeded.
+        /// RoundStack has a fixed capacity of 100; once that is exceeded, each push drops the
+        /// oldest snapshot.
         /// </summary>
         protected static RoundStack<IMemento<DataContract.Project>> undoStack = new RoundStack<IMemento<DataContract.Project>>(DEFAULT_CAPACITY);
 		protected static RoundStack<IMemento<DataContract.Project>> redoStack = new RoundStack<IMemento<DataContract.Project>>(DEFAULT_CAPACITY);
