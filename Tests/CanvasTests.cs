@@ -65,11 +65,6 @@ namespace Tests
             MainFormRunner.Call(form, "pnlMain_PreviewKeyDown", null, new PreviewKeyDownEventArgs(keys));
         }
 
-        private static void Item(MainForm form, string handler, string item)
-        {
-            MainFormRunner.Call(form, handler, null, new ToolStripItemClickedEventArgs(MainFormRunner.Field<ToolStripItem>(form, item)));
-        }
-
         private static EcardBase Object(int index)
         {
             return Project.Instance.Sheets[(int)Context.SelectedSheet].EcardObjects[index];
@@ -117,7 +112,7 @@ namespace Tests
                 Paint(form);
                 Mouse(form, "pnlMain_MouseDown", Screen(-90, 0), MouseButtons.Right);
                 Assert.Same(MainFormRunner.Field<ContextMenuStrip>(form, "cmsMain"), MainFormRunner.Field<PanelControl>(form, "pnlMain").ContextMenuStrip);
-                Item(form, "cmsMain_ItemClicked", "copyToolStripMenuItem2");
+                MainFormRunner.Item(form, "cmsMain_ItemClicked", "copyToolStripMenuItem2");
                 Key(form, Keys.Control | Keys.V);
                 Assert.Equal(3, Project.Instance.Sheets[0].EcardObjects.Count);
                 Key(form, Keys.Control | Keys.X);
@@ -134,9 +129,9 @@ namespace Tests
                 EcardIcon icon = AddIcon(100, 50);
                 AddIcon(10, 10).Left = 50;
                 Context.SelectedEcardObject = icon;
-                Item(form, "arrangeToolStripMenuItem_DropDownItemClicked", "moveForwardToolStripMenuItem");
+                MainFormRunner.Item(form, "arrangeToolStripMenuItem_DropDownItemClicked", "moveForwardToolStripMenuItem");
                 Assert.Same(icon, Object(1));
-                Item(form, "cmsMain_ItemClicked", "moveBackwardToolStripMenuItem2");
+                MainFormRunner.Item(form, "cmsMain_ItemClicked", "moveBackwardToolStripMenuItem2");
                 Assert.Same(icon, Object(0));
 
                 // The card is 550 x 850 about its centre; an edge alignment puts the object's edge on
@@ -149,7 +144,7 @@ namespace Tests
                 PointF[] places = new PointF[alignments.Length + 1];
                 for (int i = 0; i < alignments.Length; i++)
                 {
-                    Item(form, alignments[i].EndsWith("1") ? "arrangeToolStripMenuItem_DropDownItemClicked" : "cmsMain_ItemClicked", alignments[i]);
+                    MainFormRunner.Item(form, alignments[i].EndsWith("1") ? "arrangeToolStripMenuItem_DropDownItemClicked" : "cmsMain_ItemClicked", alignments[i]);
                     places[i + 1] = new PointF(icon.Left, icon.Top);
                 }
                 Assert.Equal(new[] { new PointF(0, 0), new PointF(-225, 0), new PointF(225, 0), new PointF(225, -400),
@@ -237,7 +232,7 @@ namespace Tests
                 Assert.Equal(SheetEnum.Inside1, Context.SelectedSheet);
                 Assert.NotSame(thumbnail, front.Image);
                 MainFormRunner.Click(form, "btnText_Click");
-                Item(form, "viewToolStripMenuItem_DropDownItemClicked", "backViewToolStripMenuItem");
+                MainFormRunner.Item(form, "viewToolStripMenuItem_DropDownItemClicked", "backViewToolStripMenuItem");
                 Assert.Equal(SheetEnum.Back, Context.SelectedSheet);
                 Assert.True(MainFormRunner.Field<ToolStripMenuItem>(form, "backViewToolStripMenuItem").Checked);
 
@@ -256,7 +251,7 @@ namespace Tests
                 CheckEdit grid = MainFormRunner.Field<CheckEdit>(form, "cbGrid");
                 grid.Checked = true;
                 Assert.True(Context.ShowGrid && MainFormRunner.Field<ToolStripMenuItem>(form, "gridToolStripMenuItem").Checked);
-                Item(form, "viewToolStripMenuItem_DropDownItemClicked", "gridToolStripMenuItem");
+                MainFormRunner.Item(form, "viewToolStripMenuItem_DropDownItemClicked", "gridToolStripMenuItem");
                 Assert.False(Context.ShowGrid || grid.Checked);
 
                 // Zoom goes by 10 % within 30 to 300 %; the scroll bars reach as far either way, and a
@@ -352,7 +347,7 @@ namespace Tests
             {
                 using (MainForm form = MainFormRunner.Create(BackgroundFormatEnum.HalfFoldTall))
                 {
-                    Item(form, "skinStyleToolStripMenuItem_DropDownItemClicked", "blackToolStripMenuItem");
+                    MainFormRunner.Item(form, "skinStyleToolStripMenuItem_DropDownItemClicked", "blackToolStripMenuItem");
                     ToolStripMenuItem skins = MainFormRunner.Field<ToolStripMenuItem>(form, "skinToolStripMenuItem");
                     Assert.Equal(new[] { MainFormRunner.Field<ToolStripMenuItem>(form, "blackToolStripMenuItem") },
                         skins.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Checked));

@@ -93,12 +93,6 @@ namespace Tests
             MainFormRunner.Field<SimpleButton>(picker, "btnSelect").PerformClick();
         }
 
-        private void Click(string menu, string item)
-        {
-            MainFormRunner.Call(_form, menu + "_DropDownItemClicked", F<ToolStripMenuItem>(menu),
-                new ToolStripItemClickedEventArgs(F<ToolStripItem>(item)));
-        }
-
         /// <summary>
         /// Draws the sheet, which places the objects, and clicks the object's centre on the canvas.
         /// </summary>
@@ -144,7 +138,7 @@ namespace Tests
         [Fact]
         public void TextFromTheInsertMenuIsEditedFromTheRightPanel()
         {
-            Click("insertToolStripMenuItem", "textToolStripMenuItem");
+            MainFormRunner.Item(_form, "insertToolStripMenuItem_DropDownItemClicked", "textToolStripMenuItem");
             EcardLabel label = (EcardLabel)Sheet.EcardObjects.Last();
             Select(label);
 
@@ -258,7 +252,7 @@ namespace Tests
                 MainFormRunner.Field<PictureEdit>(add, "peImage").Image = new Bitmap(1100, 440);
                 MainFormRunner.Field<SimpleButton>(add, "btnOk").PerformClick();
             });
-            MainFormRunner.InDialog<SelectSentimentForm>(() => Click("insertToolStripMenuItem", "sentimentToolStripMenuItem"),
+            MainFormRunner.InDialog<SelectSentimentForm>(() => MainFormRunner.Item(_form, "insertToolStripMenuItem_DropDownItemClicked", "sentimentToolStripMenuItem"),
                 sentiments => MainFormRunner.Field<SimpleButton>(sentiments, "btnOk").PerformClick());
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { _folder + "Preview/Clipart/Cat/b.png" });
             MainFormRunner.Call(_form, "MainForm_DragDrop", _form, new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy));

@@ -42,6 +42,14 @@ namespace Tests
         }
 
         /// <summary>
+        /// Raises a menu's item-clicked handler of the form by its name, for the item of that field.
+        /// </summary>
+        public static void Item(object form, string handler, string item)
+        {
+            Call(form, handler, null, new ToolStripItemClickedEventArgs(Field<ToolStripItem>(form, item)));
+        }
+
+        /// <summary>
         /// Pumps messages until done, for work that runs on a thread of its own.
         /// </summary>
         public static void WaitFor(Func<bool> done)

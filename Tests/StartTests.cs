@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using Common;
 using DataContract;
@@ -38,23 +37,16 @@ namespace Tests
         {
             using (MainForm form = MainFormRunner.Create(BackgroundFormatEnum.HalfFoldTall))
             using (WelcomeForm welcome = new WelcomeForm { Owner = form, Tag = form })
-            using (Timer timer = new Timer { Interval = 200 })
             {
                 // New card on the welcome screen opens the fold picker; there the user's first press
                 // focuses a layout and the second makes it a double-click.
                 welcome.Shown += delegate { MainFormRunner.Field<SimpleButton>(welcome, "btnNew").PerformClick(); };
-                timer.Tick += delegate
+                MainFormRunner.InDialog<SelectFoldForm>(() => welcome.ShowDialog(), fold =>
                 {
-                    SelectFoldForm fold = Application.OpenForms.OfType<SelectFoldForm>().FirstOrDefault();
-                    if (fold == null)
-                        return;
-                    timer.Stop();
                     PictureEdit layout = MainFormRunner.Field<PictureEdit>(fold, "peQuarterFoldWide");
                     MainFormRunner.Call(layout, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                     MainFormRunner.Call(layout, "OnDoubleClick", EventArgs.Empty);
-                };
-                timer.Start();
-                welcome.ShowDialog();
+                });
             }
 
             Assert.Equal(BackgroundFormatEnum.QuarterFoldWide, Project.Instance.BackgroundFormat);
