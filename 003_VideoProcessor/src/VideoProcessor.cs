@@ -150,6 +150,9 @@ namespace VideoProcessor
 
 			// Добавить кадров последней картинки
 			CreateFramesInternal(_cardPageFileNames[_cardPageFileNames.Length - 1], (int)((float)_pageTimeDuration[_cardPageFileNames.Length - 1] * (float)FRAME_COUNT_PER_SECOND));
+
+			for (int i = 0; i < images.Length; i++)
+				images[i].Dispose();
 		}
 
 		/// <summary>
@@ -214,6 +217,8 @@ namespace VideoProcessor
 
 					ImageCodecHelper.SaveJpeg(middle, String.Format(_frameImageFileNameTemplate, _frameIndex), JPEG_IMAGE_QUALITY);
 				}
+				middle.Dispose();
+				attributes.Dispose();
 
 				_frameIndex++;
 			}
@@ -322,9 +327,10 @@ namespace VideoProcessor
 		{
 			try
 			{
-				// The clips are joined in name order, which is page order (GetFiles does not sort under Mono).
+				// The clips are joined in page order: shorter names first, so sound_quality2 comes
+				// before sound_quality10 (GetFiles does not sort under Mono).
 				string[] soundFiles = Directory.GetFiles(_dataDirectoryName, "sound_quality*.mp3");
-				Array.Sort(soundFiles);
+				Array.Sort(soundFiles, (a, b) => a.Length != b.Length ? a.Length.CompareTo(b.Length) : String.CompareOrdinal(a, b));
 				string soundFile = Path.Combine(_dataDirectoryName, "sound.mp3");
 
 				// The MP3 files are concatenated byte by byte rather than remuxed, which relies on
