@@ -310,6 +310,11 @@ namespace Tests
                     using (MainFormRunner.Answer(DialogResult.Cancel))
                         MainFormRunner.Click(form, "btnNew_Click");
                     Assert.Empty(form.OwnedForms.OfType<WelcomeForm>());
+                    // Yes with a save that fails (the card's folder is a file) says so and keeps the card.
+                    Project.Instance.FilePath = Path.Combine(template, "card.ewp");
+                    using (MainFormRunner.Answer(DialogResult.Yes, DialogResult.OK))
+                        MainFormRunner.Click(form, "btnNew_Click");
+                    Assert.Empty(form.OwnedForms.OfType<WelcomeForm>());
                     using (MainFormRunner.Answer(DialogResult.No, DialogResult.Cancel))
                         MainFormRunner.Click(form, "btnNew_Click");
                     Assert.Single(form.OwnedForms.OfType<WelcomeForm>());

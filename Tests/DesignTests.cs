@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Common;
 using DataContract;
 using DevExpress.XtraEditors;
 using GraphicLibrary;
+using UndoRedo;
 using Win.Presentation;
 using Xunit;
 
@@ -170,6 +172,10 @@ namespace Tests
         public void ClipartFromThePickerBecomesAnIconEditedFromTheRightPanel()
         {
             Image preview = null;
+            // The picker's object joins the card on the UI thread, where the card is painted and edited.
+            int undoThread = 0;
+            EventHandler record = delegate { undoThread = Thread.CurrentThread.ManagedThreadId; };
+            UndoRedoHistory<Project>.Changed += record;
             MainFormRunner.InDialog<SelectEcardObjectForm>(() => F<SimpleButton>("btnGraphic").PerformClick(), picker =>
             {
                 PictureEdit picture = MainFormRunner.Field<List<PictureEdit>>(picker, "_images").Single(p => p.Tag.ToString().EndsWith("b.png"));
@@ -180,6 +186,8 @@ namespace Tests
                 MainFormRunner.Call(picker, "pe_DoubleClick", picture, EventArgs.Empty);
             });
             MainFormRunner.WaitFor(() => Sheet.EcardObjects.Count == 1);
+            UndoRedoHistory<Project>.Changed -= record;
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, undoThread);
             EcardIcon icon = (EcardIcon)Sheet.EcardObjects[0];
             Assert.Equal(new Size(60, 40), preview.Size);
             Assert.Equal(new SizeF(60, 40), icon.SizeF);

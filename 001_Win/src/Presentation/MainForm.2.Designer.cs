@@ -138,9 +138,13 @@ namespace Win.Presentation
             Common.Context.ScrollX = 0;
             Common.Context.ScrollY = 0;
             Common.Context.PnlMainSize = Common.Context.AreaSize;
+            if (btnSheetFront.Image != null) btnSheetFront.Image.Dispose();
             btnSheetFront.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 0, ( btnSheetFront.Width - 4 ), ( btnSheetFront.Height - 4 ));
+            if (btnSheetInside1.Image != null) btnSheetInside1.Image.Dispose();
             btnSheetInside1.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 1, ( btnSheetInside1.Width - 4 ), ( btnSheetInside1.Height - 4 ));
+            if (btnSheetInside2.Image != null) btnSheetInside2.Image.Dispose();
             btnSheetInside2.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 2, ( btnSheetInside2.Width - 4 ), ( btnSheetInside2.Height - 4 ));
+            if (btnSheetBack.Image != null) btnSheetBack.Image.Dispose();
             btnSheetBack.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 3, ( btnSheetBack.Width - 4 ), ( btnSheetBack.Height - 4 ));
             Common.Context.Zoom = zoom;
             Common.Context.ScrollX = scrollX;
@@ -389,6 +393,12 @@ namespace Win.Presentation
         /// <param name="data">Path to image to insert into project, Graphic Type to add, Image::Image / Background::Border, Lock image ration on image size change</param>
         private void AddEcardObject_Threaded(object data)
         {
+            // The project is changed on the UI thread only, where it is painted and edited.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new System.Threading.ParameterizedThreadStart(AddEcardObject_Threaded), new object[] { data });
+                return;
+            }
             string imagePath = (string)((object[])data)[0];
             DataContract.SelectGraphicTypeEnum selectGraphicType = (DataContract.SelectGraphicTypeEnum)((object[])data)[1];
             string graphicType = (string)((object[])data)[2];
@@ -450,6 +460,7 @@ namespace Win.Presentation
             catch (Exception ex)
             {
                 Common.CLogger.WriteLog(Common.ELogLevel.ERROR, string.Format("Error while saving file: {0}\n{1}", newIconFile, ex.ToString()));
+                return;
             }
 
             DataContract.EcardIcon ecardObject = new DataContract.EcardIcon(newIconFile);

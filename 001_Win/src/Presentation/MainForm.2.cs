@@ -357,8 +357,11 @@ namespace Win.Presentation
             if (int.TryParse(txtIconRotateAngle.Text, out angle) && angle >= 0 && angle <= 360)
             {
                 // The object's angle is read back from the trackbar, so the model always gets the
-                // value the trackbar accepted.
+                // value the trackbar accepted. The guard keeps the trackbar's handler from recording
+                // a second undo step.
+                _handleEvent = false;
                 tbIconRotateAngle.Value = angle;
+                _handleEvent = true;
 
                 DataContract.EcardIcon icon = GetHoverObject() as DataContract.EcardIcon;
                 if (icon != null)
@@ -375,8 +378,10 @@ namespace Win.Presentation
             if (!_handleEvent) return;
 
             // The trackbar value is mirrored into the text box so both controls show the same
-            // angle.
+            // angle, with the guard off so the text box's handler records no second undo step.
+            _handleEvent = false;
             txtIconRotateAngle.Text = tbIconRotateAngle.Value.ToString();
+            _handleEvent = true;
 
             DataContract.EcardIcon icon = GetHoverObject() as DataContract.EcardIcon;
             if (icon != null)
@@ -445,6 +450,7 @@ namespace Win.Presentation
             DataContract.EcardIcon icon = Common.Context.SelectedEcardObject as DataContract.EcardIcon;
             if (icon == null) return;
 
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
             icon.ResetSize();
             PnlMainRefresh();
         }
@@ -569,7 +575,9 @@ namespace Win.Presentation
             {
                 // The shape angle follows the same range rule as the icon angle. Only whole
                 // numbers from 0 to 360 reach the trackbar and the shape.
+                _handleEvent = false;
                 tbShapeRotateAngle.Value = angle;
+                _handleEvent = true;
 
                 DataContract.EcardShape shape = GetHoverObject() as DataContract.EcardShape;
                 if (shape != null)
@@ -586,7 +594,9 @@ namespace Win.Presentation
             if (!_handleEvent) return;
 
             // The trackbar value is mirrored into the text box so both show the shape's angle.
+            _handleEvent = false;
             txtShapeRotateAngle.Text = tbShapeRotateAngle.Value.ToString();
+            _handleEvent = true;
 
             DataContract.EcardShape shape = GetHoverObject() as DataContract.EcardShape;
             if (shape != null)
@@ -668,6 +678,7 @@ namespace Win.Presentation
             // a shape.
             if (icon == null) return;
 
+            UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
             icon.ResetSize();
             PnlMainRefresh();
         }
@@ -717,11 +728,12 @@ namespace Win.Presentation
 
             UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
 
-            // The sender's radio button becomes checked and the other is cleared with the guard
+            // The sender's radio button becomes checked and the others are cleared with the guard
             // off, so these programmatic changes do not re-enter this handler or record extra undo
             // steps.
             _handleEvent = false;
             rbBackgroundSolid.Checked = (sender == rbBackgroundSolid);
+            rbBackgroundRadialGradient.Checked = (sender == rbBackgroundRadialGradient);
             rbBackgroundLinearGradient.Checked = (sender == rbBackgroundLinearGradient);
             _handleEvent = true;
 

@@ -773,9 +773,9 @@ namespace Win.Presentation
             if (Context.OriginalSerializedProject != Serializer.SaveToString(DataContract.Project.Instance))
             {
                 DialogResult result = MessageBox.Show("Do you want to Save current Card?", "Ecard Wizard", MessageBoxButtons.YesNoCancel);
-                // Cancel aborts, Yes saves first, and No discards the changes.
+                // Cancel aborts, Yes saves first (a failed save aborts too), and No discards the changes.
                 if (result == DialogResult.Cancel) return;
-                if (result == DialogResult.Yes) SaveAction();
+                if (result == DialogResult.Yes && !SaveAction()) return;
             }
             ShowWelcomeForm();
         }
@@ -786,7 +786,7 @@ namespace Win.Presentation
             {
                 DialogResult result = MessageBox.Show("Do you want to Save current Card?", "Ecard Wizard", MessageBoxButtons.YesNoCancel);
                 if (result == DialogResult.Cancel) return;
-                if (result == DialogResult.Yes) SaveAction();
+                if (result == DialogResult.Yes && !SaveAction()) return;
             }
             if (ofdProject.ShowDialog() == DialogResult.OK)
             {
@@ -796,11 +796,12 @@ namespace Win.Presentation
             }
         }
 
-        public void SaveAction()
+        public bool SaveAction()
         {
             // A project with no file path yet goes through Save As so the user can pick one.
+            // False when the save failed.
             if (string.IsNullOrEmpty(Project.Instance.FilePath))
-                SaveAsAction();
+                return SaveAsAction();
             else
             {
                 try
@@ -811,13 +812,18 @@ namespace Win.Presentation
                 }
                 catch (Exception ex)
                 {
-                    // A failed save is written to the log only; the user gets no message.
                     CLogger.WriteLog(ELogLevel.ERROR, string.Format("Error while saving file {0}\n {1}", Project.Instance.FilePath, ex.ToString()));
+                    MessageBox.Show(string.Format("Card could not be saved at\n{0}", Project.Instance.FilePath), "Ecard Wizard", MessageBoxButtons.OK);
+                    return false;
                 }
             }
+            return true;
         }
 
-        private void SaveAsAction()
+        /// <summary>
+        /// False when the save failed; a cancelled dialog saves nothing and is no failure.
+        /// </summary>
+        private bool SaveAsAction()
         {
             if (sfdProject.ShowDialog() == DialogResult.OK)
             {
@@ -828,8 +834,11 @@ namespace Win.Presentation
                 catch (Exception ex)
                 {
                     CLogger.WriteLog(ELogLevel.ERROR, string.Format("Error while saving file: {0}\n{1}", sfdProject.FileName, ex.ToString()));
+                    MessageBox.Show(string.Format("Card could not be saved at\n{0}", sfdProject.FileName), "Ecard Wizard", MessageBoxButtons.OK);
+                    return false;
                 }
             }
+            return true;
         }
 
         #endregion
@@ -962,7 +971,7 @@ namespace Win.Presentation
             bool prev = _handleEvent;
             _handleEvent = false;
             EcardBase ecardObject = GetHoverObject();
-            if (ecardObject == null) return;
+            if (ecardObject == null) { _handleEvent = prev; return; }
             // Resizing can move Left and Top when a border other than staticBorderIndex is held
             // fixed, so the position boxes are refreshed too.
             ecardObject.Resize(size.Width, size.Height, staticBorderIndex);
@@ -996,7 +1005,7 @@ namespace Win.Presentation
             bool prev = _handleEvent;
             _handleEvent = false;
             EcardBase ecardObject = GetHoverObject();
-            if (ecardObject == null) return;
+            if (ecardObject == null) { _handleEvent = prev; return; }
             // Only icons and shapes have position boxes to update; any other object is moved
             // without updating a control.
             ecardObject.Left = left;

@@ -242,8 +242,8 @@ namespace Win.Presentation
                 // Cancel leaves the dialog open and opens nothing.
                 if (result == DialogResult.Cancel) return;
 
-                if (result == DialogResult.Yes)
-                    (this.Owner as MainForm).SaveAction();
+                // A failed save leaves the dialog open too.
+                if (result == DialogResult.Yes && !(this.Owner as MainForm).SaveAction()) return;
             }
             // When Tag holds a form other than the main form, that form is closed before the
             // template opens.
