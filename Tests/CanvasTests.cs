@@ -270,6 +270,7 @@ namespace Tests
                 zoom.Value = 300;
                 MainFormRunner.Click(form, "btnZoomIn_Click");
                 Assert.Equal(3, Context.Zoom, 3);
+                Assert.Equal(GraphUtils.Zoom(new SizeF(10, 20)), GraphUtils.ConvertVirtualToScreen(new SizeF(10, 20)));
                 zoom.Value = 10;
                 MainFormRunner.Click(form, "btnZoomOut_Click");
                 Assert.Equal(0.3, Context.Zoom, 3);

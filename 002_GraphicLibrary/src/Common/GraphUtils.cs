@@ -105,12 +105,13 @@ namespace Common
 		/// <returns>Координаты в экранном пространстве.</returns>
 		public static SizeF ConvertVirtualToScreen(SizeF virtKoor)
 		{
-			return new SizeF(ConvertVirtualXToScreenX(virtKoor.Width), ConvertVirtualYToScreenY(virtKoor.Height));
+			// A size has no position, so it is scaled only, not shifted.
+			return Zoom(virtKoor);
 		}
 
 		public static Size ConvertVirtualToScreen(Size virtKoor)
 		{
-			return new Size(ConvertVirtualXToScreenX(virtKoor.Width), ConvertVirtualYToScreenY(virtKoor.Height));
+			return Zoom(virtKoor);
 		}
 
 		/// <summary>
