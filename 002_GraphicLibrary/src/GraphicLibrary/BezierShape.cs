@@ -85,8 +85,7 @@ namespace GraphicLibrary
       }
 
       /// <summary>
-      /// Only the offset is applied here; the control points are not scaled by ScaleF or zoom,
-      /// though the pen width is.
+      /// The control points are scaled by ScaleF and zoomed, then offset, like the pen width.
       /// </summary>
       public override void Draw(Graphics g, int left, int top)
       {
@@ -95,7 +94,10 @@ namespace GraphicLibrary
           Pen pen = new Pen(Figure.Pen.Pen.Color, Figure.Pen.Pen.Width * (Figure.ScaleF.Width + Figure.ScaleF.Height) / 2F * Common.Context.Zoom);
           try
           {
-              g.DrawBezier(pen, left + X1, top + Y1, left + X2, top + Y2, left + X3, top + Y3, left + X4, top + Y4);
+              g.DrawBezier(pen, left + Common.GraphUtils.Zoom(Figure.ScaleF.Width * X1), top + Common.GraphUtils.Zoom(Figure.ScaleF.Height * Y1),
+                  left + Common.GraphUtils.Zoom(Figure.ScaleF.Width * X2), top + Common.GraphUtils.Zoom(Figure.ScaleF.Height * Y2),
+                  left + Common.GraphUtils.Zoom(Figure.ScaleF.Width * X3), top + Common.GraphUtils.Zoom(Figure.ScaleF.Height * Y3),
+                  left + Common.GraphUtils.Zoom(Figure.ScaleF.Width * X4), top + Common.GraphUtils.Zoom(Figure.ScaleF.Height * Y4));
           }
           finally
           {

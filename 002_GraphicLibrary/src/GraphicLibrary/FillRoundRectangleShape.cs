@@ -59,17 +59,20 @@ namespace GraphicLibrary
 
       private void MakeRectangle(List<Rectangle> rectangles, int left, int top, int radius)
       {
-         // Each rectangle is a 2r square centred on a corner.
+         // Each rectangle is a 2r square centred on a corner arc's centre: the bounds of its circle.
          rectangles.Add(new Rectangle(left-radius, top-radius, 2*radius, 2*radius));
       }
 
       /// <summary>
-      /// This fills a rectangle grown by Radius on every side plus four corner squares, so the
-      /// result is a square-cornered block, not a rounded one.
+      /// This fills two crossed rectangles, each inset by Radius on one axis, and a circle in each
+      /// corner, which gives the rectangle with rounded corners.
       /// </summary>
       public override void Draw(Graphics g)
       {
-         g.FillRectangles(Figure.Brush.Brush, GetRectangles(0,0).ToArray());
+         List<Rectangle> rectangles = GetRectangles(0,0);
+         g.FillRectangles(Figure.Brush.Brush, rectangles.GetRange(0, 2).ToArray());
+         for (int i = 2; i < rectangles.Count; i++)
+            g.FillEllipse(Figure.Brush.Brush, rectangles[i]);
       }
 
       private List<Rectangle> GetRectangles(int startX, int startY)
@@ -80,38 +83,30 @@ namespace GraphicLibrary
          int bottom = this.Y + startY + this.Height;
          int radius = this.Radius;
          List<Rectangle> rectangles = new List<Rectangle>();
-         rectangles.Add(new Rectangle(left - radius, top - radius, 2 * radius + Width, 2 * radius + Height));
-         MakeRectangle(rectangles, left, top, radius);
-         MakeRectangle(rectangles, left, bottom, radius);
-         MakeRectangle(rectangles, right, top, radius);
-         MakeRectangle(rectangles, right, bottom, radius);
+         rectangles.Add(new Rectangle(left + radius, top, Width - 2 * radius, Height));
+         rectangles.Add(new Rectangle(left, top + radius, Width, Height - 2 * radius));
+         MakeRectangle(rectangles, left + radius, top + radius, radius);
+         MakeRectangle(rectangles, left + radius, bottom - radius, radius);
+         MakeRectangle(rectangles, right - radius, top + radius, radius);
+         MakeRectangle(rectangles, right - radius, bottom - radius, radius);
          return rectangles;
       }
 
 
       /// <summary>
-      /// The zoomed path fills only the plain X,Y,Width,Height rectangle; Radius is ignored and the
-      /// offset is scaled along with the position.
+      /// The same rectangles and corner circles as Draw(g) in one path, scaled by ScaleF and zoomed,
+      /// then offset by left and top.
       /// </summary>
       public override void Draw(Graphics g, int left, int top)
       {
          using (GraphicsPath path = new GraphicsPath(FillMode.Winding))
          {
-            PointF[] points = 
-            {
-               Common.GraphUtils.Zoom(new PointF((left+X) * Figure.ScaleF.Width, (top+Y) * Figure.ScaleF.Height)),
-               Common.GraphUtils.Zoom(new PointF((left + X + Width) * Figure.ScaleF.Width, (top + Y) * Figure.ScaleF.Height)),
-               Common.GraphUtils.Zoom(new PointF((left + X) * Figure.ScaleF.Width, (top + Y + Height) * Figure.ScaleF.Height)),
-               Common.GraphUtils.Zoom(new PointF((left + X + Width) * Figure.ScaleF.Width, (top + Y + Height) * Figure.ScaleF.Height)),
-            };
-
-            // The points are ordered TL, TR, BL, BR, so the path goes TL→TR→BR→BL to stay a simple
-            // outline.
-            path.AddLine(points[0], points[1]);
-            path.AddLine(points[1], points[3]);
-            path.AddLine(points[3], points[2]);
-            path.AddLine(points[2], points[0]);
-            path.CloseFigure();
+            List<Rectangle> rectangles = GetRectangles(0, 0);
+            path.AddRectangles(rectangles.GetRange(0, 2).ToArray());
+            for (int i = 2; i < rectangles.Count; i++)
+               path.AddEllipse(rectangles[i]);
+            using (Matrix m = new Matrix(Common.GraphUtils.Zoom(Figure.ScaleF.Width), 0, 0, Common.GraphUtils.Zoom(Figure.ScaleF.Height), left, top))
+               path.Transform(m);
 
             g.FillPath(Figure.Brush.Brush, path);
          }

@@ -263,17 +263,21 @@ namespace GraphicLibrary
 		}
 
 		/// <summary>
-		/// The bitmap is sized from the trunk length (2 × Length in each axis, times scale and
-		/// zoom); the bounds pass in DrawLine is not used here.
+		/// A first pass without Graphics finds the tree's far edges; the bitmap reaches them (times
+		/// scale and zoom, plus the pixel the edge lies on), and the previous bitmap is disposed.
 		/// </summary>
 		private void Restore(Line line)
 		{
-			m_maxX = m_minX = line.Length;
-			m_maxY = m_minY = line.Length;
+			m_maxX = m_minX = line.StartPoint.X;
+			m_maxY = m_minY = line.StartPoint.Y;
 			m_changed = false;
+			DrawBranch(null, line, 1F, m_maxDepth);
+			// the drawing pass takes the same pseudo-random values again
+			m_randomIndex = 0;
 
 			// this creates the bitmap that we'll actually drawn into
-            m_bitmapBack = new Bitmap((int)Common.GraphUtils.Zoom(Figure.ScaleF.Width * (m_maxX + m_minX)), (int)Common.GraphUtils.Zoom(Figure.ScaleF.Height * (m_maxY + m_minY)));
+			if (m_bitmapBack != null) m_bitmapBack.Dispose();
+            m_bitmapBack = new Bitmap((int)Common.GraphUtils.Zoom(Figure.ScaleF.Width * m_maxX) + 1, (int)Common.GraphUtils.Zoom(Figure.ScaleF.Height * m_maxY) + 1);
 			Graphics g = Graphics.FromImage(m_bitmapBack);
 			try
 			{
@@ -287,15 +291,14 @@ namespace GraphicLibrary
 			}
 			finally
 			{
-				// The Graphics is disposed even when drawing throws, but the previous m_bitmapBack
-				// is replaced without being disposed.
+				// The Graphics is disposed even when drawing throws.
 				if(g != null) ((IDisposable)g).Dispose();
 			}
 		}
 
 		/// <summary>
 		/// This renders at zoom 1, no scroll and unit scale, then restores the global context and
-		/// ScaleF; the restore is skipped if drawing throws.
+		/// ScaleF, also when drawing throws.
 		/// </summary>
 		public override void Draw(Graphics g)
 		{
@@ -307,11 +310,17 @@ namespace GraphicLibrary
 			Common.Context.ScrollX = 0;
 			Common.Context.ScrollY = 0;
 			Figure.ScaleF = new SizeF(1f, 1f);
-			Draw(g, 0, 0);
-			Common.Context.Zoom = ctxZoom;
-			Common.Context.ScrollX = ctxScrollX;
-			Common.Context.ScrollY = ctxScrollY;
-			Figure.ScaleF = figScaleF;
+			try
+			{
+				Draw(g, 0, 0);
+			}
+			finally
+			{
+				Common.Context.Zoom = ctxZoom;
+				Common.Context.ScrollX = ctxScrollX;
+				Common.Context.ScrollY = ctxScrollY;
+				Figure.ScaleF = figScaleF;
+			}
 		}
 
 
