@@ -65,6 +65,11 @@ namespace Tests
             EcardShape shape2 = Assert.IsType<EcardShape>(project.Sheets[2].EcardObjects[1]);
             Assert.Equal(new object[] { figurePath, 50f, 60f, new SizeF(80, 60), Color.Blue.ToArgb() }, new object[] { shape2.FigurePath, shape2.Left, shape2.Top, shape2.SizeF, shape2.EcardColor.Color.ToArgb() });
             Assert.Equal(Color.Yellow.ToArgb(), project.Sheets[2].SolidColor.Color.ToArgb());
+
+            // Saved again after the load, the back keeps one logo and two credit labels.
+            Project.Save(path);
+            Project.Load(path);
+            Assert.Equal(3, Project.Instance.Sheets[3].EcardObjects.Count);
         }
     }
 }

@@ -163,24 +163,29 @@ namespace DataContract
                         (item as EcardLabel).Text = (item as EcardLabel).Text.Replace("\n", "\r\n");
                 }
             }
-            // Every load adds a logo icon and two credit labels to the fourth sheet, as ordinary
-            // objects. Saving therefore writes them into the file.
-            EcardIcon icon = new EcardIcon(Path.Combine(Config.AppImagesFolder, "wizard_back.png"));
-            icon.Left = 0;
-            icon.Top = 0;
-            icon.Resize((float)icon.SizeF.Width / 3, (float)icon.SizeF.Height / 3, -1);
-            Instance.Sheets[3].EcardObjects.Add(icon);
-            EcardLabel label = new EcardLabel();
-            label.Text = "www.greetingcards.example";
-            label.TextFont = new SerializableFont(new Font("Tahoma", 7, FontStyle.Bold));
-            label.Top = 30;
-            label.Left = 35;
-            Instance.Sheets[3].EcardObjects.Add(label);
-            label = new EcardLabel();
-            label.Text = "Copyright © 2010, Sample Card Studio. All rights reserved.";
-            label.TextFont = new SerializableFont(new Font("Tahoma", 7));
-            label.Top = Global.BackgroundFormatToSize[instance.BackgroundFormat].Height/2 - 15;
-            Instance.Sheets[3].EcardObjects.Add(label);
+            // A load adds a logo icon and two credit labels to the fourth sheet, as ordinary
+            // objects. Saving therefore writes them into the file, and a file that holds the logo
+            // already gets none again.
+            string logo = Path.Combine(Config.AppImagesFolder, "wizard_back.png");
+            if (!instance.Sheets[3].EcardObjects.Exists(item => item is EcardIcon && ((EcardIcon)item).Image == logo))
+            {
+                EcardIcon icon = new EcardIcon(logo);
+                icon.Left = 0;
+                icon.Top = 0;
+                icon.Resize((float)icon.SizeF.Width / 3, (float)icon.SizeF.Height / 3, -1);
+                Instance.Sheets[3].EcardObjects.Add(icon);
+                EcardLabel label = new EcardLabel();
+                label.Text = "www.greetingcards.example";
+                label.TextFont = new SerializableFont(new Font("Tahoma", 7, FontStyle.Bold));
+                label.Top = 30;
+                label.Left = 35;
+                Instance.Sheets[3].EcardObjects.Add(label);
+                label = new EcardLabel();
+                label.Text = "Copyright © 2010, Sample Card Studio. All rights reserved.";
+                label.TextFont = new SerializableFont(new Font("Tahoma", 7));
+                label.Top = Global.BackgroundFormatToSize[instance.BackgroundFormat].Height/2 - 15;
+                Instance.Sheets[3].EcardObjects.Add(label);
+            }
 
             // The snapshot is taken last, after the credits are added, so it matches the state
             // Load leaves in memory.
