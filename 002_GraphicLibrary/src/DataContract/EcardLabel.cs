@@ -141,6 +141,7 @@ namespace DataContract
 						new RectangleF(
 							GraphUtils.ConvertVirtualToScreen(new PointF((float) (koef.Width*(Left - SizeF.Width/2)), (float) (koef.Height*(Top - SizeF.Height/2)))),
 							GraphUtils.Zoom(new SizeF((float) (koef.Width*SizeF.Width*1.03), (float) (koef.Height*SizeF.Height*1.03)))), f);
+					f.Dispose();
 
 					// Add rotate and translate transformations to the matrix.
 					mx.RotateAt((float) el.RotateAngle, GraphUtils.ConvertVirtualToScreen(new PointF((float) (koef.Width*Left), (float) (koef.Height*Top))));
@@ -306,6 +307,7 @@ namespace DataContract
 			Pen bPen = Context.SelectedEcardGruggableBorderIndex != null && !IsLocked ? new Pen(Color.Red) : new Pen(Color.Black);
 			bPen.DashStyle = DashStyle.Solid;
 			g.DrawPolygon(bPen, ecard.Points);
+			bPen.Dispose();
 
 			if (!IsLocked)
 			{
@@ -335,6 +337,7 @@ namespace DataContract
 				{
 					g.FillRectangle(bBrush, GraphUtils.GetSquareF(point.X, point.Y, r));
 				}
+				bBrush.Dispose();
 			}
 
 			mx.Dispose();

@@ -358,6 +358,7 @@ namespace DataContract
             g.DrawLine(pen, frame[1], frame[2]);
             g.DrawLine(pen, frame[2], frame[3]);
             g.DrawLine(pen, frame[3], frame[0]);
+            pen.Dispose();
         }
 
         static void DrawGrid(Graphics g)
@@ -376,6 +377,7 @@ namespace DataContract
                 g.DrawLine(pen, GraphUtils.ConvertVirtualToScreen(new PointF(originX, originY + i * step)), GraphUtils.ConvertVirtualToScreen(new PointF(originX + size.Width, originY + i * step)));
             for (int i = 0; i < size.Width / step; i++)
                 g.DrawLine(pen, GraphUtils.ConvertVirtualToScreen(new PointF(originX + i * step, originY)), GraphUtils.ConvertVirtualToScreen(new PointF(originX + i * step, originY + size.Height)));
+            pen.Dispose();
         }
 
         static void DrawBackground(Project project, Graphics g, int sheetIndex)
@@ -430,6 +432,7 @@ namespace DataContract
                     break;
             }
             g.FillRectangle(brush, new RectangleF(GraphUtils.ConvertVirtualToScreen(new PointF(-size.Width / 2, -size.Height / 2)), GraphUtils.Zoom(size)));
+            brush.Dispose();
 
             if (project.Sheets[sheetIndex].BackgroundImageBm != null)
             {
@@ -956,6 +959,7 @@ namespace DataContract
                         CLogger.WriteLog(ELogLevel.ERROR, string.Format("Error while saving file: {0}\n{1}", string.Format(filename, ret.Count > 1 ? ((int)retindex[j]).ToString() : ""), e.ToString()));
                     }
                 }
+                ret[j].Dispose();
             }
         }
 
@@ -980,6 +984,10 @@ namespace DataContract
                 png.Position = 0;
                 PdfSharp.Drawing.XImage xImage = PdfSharp.Drawing.XImage.FromStream(png);
                 gfx.DrawImage(xImage, 0, 0, page.Width.Point, page.Height.Point);
+                gfx.Dispose();
+                xImage.Dispose();
+                png.Dispose();
+                image[i].Dispose();
             }
             try
             {
@@ -989,6 +997,7 @@ namespace DataContract
             {
                 CLogger.WriteLog(ELogLevel.ERROR, string.Format("Error while saving file: {0}\n{1}", filename, e.ToString()));
             }
+            doc.Dispose();
         }
         #endregion
 

@@ -132,7 +132,9 @@ namespace GraphicLibrary
         private void InitFont()
         {
             // A null family or a zero size leaves Font null rather than throwing, which lets the
-            // serializer set properties one at a time.
+            // serializer set properties one at a time. The font replaced is disposed.
+            if (_font != null)
+                _font.Dispose();
             if ((FamilyName == null) || (EmSize == 0))
             {
                 _font = null;
