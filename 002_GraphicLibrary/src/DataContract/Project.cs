@@ -163,24 +163,29 @@ namespace DataContract
                         (item as EcardLabel).Text = (item as EcardLabel).Text.Replace("\n", "\r\n");
                 }
             }
-            // Every load adds a logo icon and two credit labels to the fourth sheet, as ordinary
-            // objects. Saving therefore writes them into the file.
-            EcardIcon icon = new EcardIcon(Path.Combine(Config.AppImagesFolder, "wizard_back.png"));
-            icon.Left = 0;
-            icon.Top = 0;
-            icon.Resize((float)icon.SizeF.Width / 3, (float)icon.SizeF.Height / 3, -1);
-            Instance.Sheets[3].EcardObjects.Add(icon);
-            EcardLabel label = new EcardLabel();
-            label.Text = "www.greetingcards.example";
-            label.TextFont = new SerializableFont(new Font("Tahoma", 7, FontStyle.Bold));
-            label.Top = 30;
-            label.Left = 35;
-            Instance.Sheets[3].EcardObjects.Add(label);
-            label = new EcardLabel();
-            label.Text = "Copyright © 2010, Sample Card Studio. All rights reserved.";
-            label.TextFont = new SerializableFont(new Font("Tahoma", 7));
-            label.Top = Global.BackgroundFormatToSize[instance.BackgroundFormat].Height/2 - 15;
-            Instance.Sheets[3].EcardObjects.Add(label);
+            // A load adds a logo icon and two credit labels to the fourth sheet, as ordinary
+            // objects. Saving therefore writes them into the file, and a file that holds the logo
+            // already gets none again.
+            string logo = Path.Combine(Config.AppImagesFolder, "wizard_back.png");
+            if (!instance.Sheets[3].EcardObjects.Exists(item => item is EcardIcon && ((EcardIcon)item).Image == logo))
+            {
+                EcardIcon icon = new EcardIcon(logo);
+                icon.Left = 0;
+                icon.Top = 0;
+                icon.Resize((float)icon.SizeF.Width / 3, (float)icon.SizeF.Height / 3, -1);
+                Instance.Sheets[3].EcardObjects.Add(icon);
+                EcardLabel label = new EcardLabel();
+                label.Text = "www.greetingcards.example";
+                label.TextFont = new SerializableFont(new Font("Tahoma", 7, FontStyle.Bold));
+                label.Top = 30;
+                label.Left = 35;
+                Instance.Sheets[3].EcardObjects.Add(label);
+                label = new EcardLabel();
+                label.Text = "Copyright © 2010, Sample Card Studio. All rights reserved.";
+                label.TextFont = new SerializableFont(new Font("Tahoma", 7));
+                label.Top = Global.BackgroundFormatToSize[instance.BackgroundFormat].Height/2 - 15;
+                Instance.Sheets[3].EcardObjects.Add(label);
+            }
 
             // The snapshot is taken last, after the credits are added, so it matches the state
             // Load leaves in memory.
@@ -353,6 +358,7 @@ namespace DataContract
             g.DrawLine(pen, frame[1], frame[2]);
             g.DrawLine(pen, frame[2], frame[3]);
             g.DrawLine(pen, frame[3], frame[0]);
+            pen.Dispose();
         }
 
         static void DrawGrid(Graphics g)
@@ -371,6 +377,7 @@ namespace DataContract
                 g.DrawLine(pen, GraphUtils.ConvertVirtualToScreen(new PointF(originX, originY + i * step)), GraphUtils.ConvertVirtualToScreen(new PointF(originX + size.Width, originY + i * step)));
             for (int i = 0; i < size.Width / step; i++)
                 g.DrawLine(pen, GraphUtils.ConvertVirtualToScreen(new PointF(originX + i * step, originY)), GraphUtils.ConvertVirtualToScreen(new PointF(originX + i * step, originY + size.Height)));
+            pen.Dispose();
         }
 
         static void DrawBackground(Project project, Graphics g, int sheetIndex)
@@ -425,6 +432,7 @@ namespace DataContract
                     break;
             }
             g.FillRectangle(brush, new RectangleF(GraphUtils.ConvertVirtualToScreen(new PointF(-size.Width / 2, -size.Height / 2)), GraphUtils.Zoom(size)));
+            brush.Dispose();
 
             if (project.Sheets[sheetIndex].BackgroundImageBm != null)
             {
@@ -951,6 +959,7 @@ namespace DataContract
                         CLogger.WriteLog(ELogLevel.ERROR, string.Format("Error while saving file: {0}\n{1}", string.Format(filename, ret.Count > 1 ? ((int)retindex[j]).ToString() : ""), e.ToString()));
                     }
                 }
+                ret[j].Dispose();
             }
         }
 
@@ -975,6 +984,10 @@ namespace DataContract
                 png.Position = 0;
                 PdfSharp.Drawing.XImage xImage = PdfSharp.Drawing.XImage.FromStream(png);
                 gfx.DrawImage(xImage, 0, 0, page.Width.Point, page.Height.Point);
+                gfx.Dispose();
+                xImage.Dispose();
+                png.Dispose();
+                image[i].Dispose();
             }
             try
             {
@@ -984,6 +997,7 @@ namespace DataContract
             {
                 CLogger.WriteLog(ELogLevel.ERROR, string.Format("Error while saving file: {0}\n{1}", filename, e.ToString()));
             }
+            doc.Dispose();
         }
         #endregion
 
