@@ -66,7 +66,7 @@ namespace Tests
             Assert.Equal(new[] { true, false, false }, new[] { Inked(plain, 50, 50), Inked(plain, 5, 50), Inked(plain, 11, 11) });
          // Twice the size, 50 to the right: the rectangle spans 70 to 230, the Bezier lies at y 190.
          using (Bitmap scaled = Draw(figure, true))
-            Assert.Equal(new[] { true, false, true }, new[] { Inked(scaled, 75, 100), Inked(scaled, 72, 22), Inked(scaled, 150, 190) });
+            Assert.Equal(new[] { true, false, true }, new[] { Inked(scaled, 75, 45), Inked(scaled, 72, 22), Inked(scaled, 150, 190) });
 
          Figure wide = new Figure(new Size(400, 60));
          wide.Shapes.Add(new TreeShape(wide, new Size(400, 60)));

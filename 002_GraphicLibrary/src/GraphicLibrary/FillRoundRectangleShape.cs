@@ -94,22 +94,15 @@ namespace GraphicLibrary
 
 
       /// <summary>
-      /// The same rectangles and corner circles as Draw(g) in one path, scaled by ScaleF and zoomed,
-      /// then offset by left and top.
+      /// Draw(g) under a transform that scales by ScaleF and zooms, then offsets by left and top.
       /// </summary>
       public override void Draw(Graphics g, int left, int top)
       {
-         using (GraphicsPath path = new GraphicsPath(FillMode.Winding))
-         {
-            List<Rectangle> rectangles = GetRectangles(0, 0);
-            path.AddRectangles(rectangles.GetRange(0, 2).ToArray());
-            for (int i = 2; i < rectangles.Count; i++)
-               path.AddEllipse(rectangles[i]);
-            using (Matrix m = new Matrix(Common.GraphUtils.Zoom(Figure.ScaleF.Width), 0, 0, Common.GraphUtils.Zoom(Figure.ScaleF.Height), left, top))
-               path.Transform(m);
-
-            g.FillPath(Figure.Brush.Brush, path);
-         }
+         GraphicsState state = g.Save();
+         using (Matrix m = new Matrix(Common.GraphUtils.Zoom(Figure.ScaleF.Width), 0, 0, Common.GraphUtils.Zoom(Figure.ScaleF.Height), left, top))
+            g.MultiplyTransform(m);
+         Draw(g);
+         g.Restore(state);
       }
    }
 }
