@@ -173,9 +173,12 @@ namespace Tests
             MainFormRunner.InDialog<SelectEcardObjectForm>(() => F<SimpleButton>("btnGraphic").PerformClick(), picker =>
             {
                 PictureEdit picture = MainFormRunner.Field<List<PictureEdit>>(picker, "_images").Single(p => p.Tag.ToString().EndsWith("b.png"));
-                picture.Select();
                 PictureBox box = MainFormRunner.Field<PictureBox>(picker, "pbPreview");
+                bool offUiThread = false;
+                box.BackgroundImageChanged += delegate { offUiThread |= box.InvokeRequired; };
+                picture.Select();
                 MainFormRunner.WaitFor(() => box.BackgroundImage != null && box.BackgroundImage.Width == 60);
+                Assert.False(offUiThread);
                 preview = box.BackgroundImage;
                 MainFormRunner.Call(picker, "pe_DoubleClick", picture, EventArgs.Empty);
             });

@@ -316,12 +316,20 @@ namespace Win.Presentation
 			{
 				img = new Bitmap( Common.ImageFileProxy.LoadBestQuality( filename, iq ) );
 			}
-			( (System.ComponentModel.ISupportInitialize)pbPreview ).BeginInit();
-			// Centered only when smaller than the box in both dimensions, otherwise zoomed to fit.
-			if( img.Width < pbPreview.Width && img.Height < pbPreview.Height ) pbPreview.BackgroundImageLayout = ImageLayout.Center;
-			else pbPreview.BackgroundImageLayout = ImageLayout.Zoom;
-			pbPreview.BackgroundImage = img;
-			( (System.ComponentModel.ISupportInitialize)pbPreview ).EndInit();
+			// The box is set on the UI thread, while the dialog is still open. A preview whose
+			// thumbnail has lost the selection meanwhile is dropped, and the one it replaces is released.
+			if( IsHandleCreated ) Invoke( new MethodInvoker( delegate
+			{
+				if( filename != _selectedImagePath ) { img.Dispose(); return; }
+				Image old = pbPreview.BackgroundImage;
+				( (System.ComponentModel.ISupportInitialize)pbPreview ).BeginInit();
+				// Centered only when smaller than the box in both dimensions, otherwise zoomed to fit.
+				if( img.Width < pbPreview.Width && img.Height < pbPreview.Height ) pbPreview.BackgroundImageLayout = ImageLayout.Center;
+				else pbPreview.BackgroundImageLayout = ImageLayout.Zoom;
+				pbPreview.BackgroundImage = img;
+				( (System.ComponentModel.ISupportInitialize)pbPreview ).EndInit();
+				if( old != null ) old.Dispose();
+			} ) );
 		}
 
 		private void btnOwnImage_Click( object sender, EventArgs e )
