@@ -290,6 +290,7 @@ namespace Tests
                     Directory.CreateDirectory(Path.Combine(folder, "Templates", "Wide"));
                     string template = Path.Combine(folder, "Templates", "Wide", "card.ewp");
                     new Bitmap(20, 10).Save(Path.ChangeExtension(template, ".png"));
+                    new Bitmap(20, 10).Save(Path.Combine(folder, "Templates", "Wide", "lone.png"));
                     // The file dialogs hand their path to Save and OpenProject (Mono's dialogs are left out here).
                     MainFormRunner.Click(form, "btnText_Click");
                     Project.Instance.FilePath = template;
@@ -319,9 +320,15 @@ namespace Tests
                     using (SelectTemplateForm picker = new SelectTemplateForm { Owner = form, Tag = form })
                     {
                         picker.Show();
-                        Control picture = MainFormRunner.Field<XtraScrollableControl>(picker, "spnlMain").Controls[0];
+                        Control[] pictures = MainFormRunner.Field<XtraScrollableControl>(picker, "spnlMain").Controls.Cast<Control>().ToArray();
+                        Control picture = pictures.Single(p => p.Tag.ToString().EndsWith("card.ewp"));
                         MainFormRunner.Call(picker, "pe_Enter", picture, EventArgs.Empty);
                         Assert.Equal("Half Fold Wide", MainFormRunner.Field<LabelControl>(picker, "lblCardFoldTypeComment").Text);
+                        // A thumbnail without its project then selects nothing: OK leaves the picker open.
+                        MainFormRunner.Call(picker, "pe_Enter", pictures.Single(p => p.Tag.ToString().EndsWith("lone.ewp")), EventArgs.Empty);
+                        MainFormRunner.Field<SimpleButton>(picker, "btnSelect").PerformClick();
+                        Assert.True(picker.Visible);
+                        MainFormRunner.Call(picker, "pe_Enter", picture, EventArgs.Empty);
                         MainFormRunner.Field<SimpleButton>(picker, "btnSelect").PerformClick();
                     }
                     Assert.Equal(BackgroundFormatEnum.HalfFoldWide, Project.Instance.BackgroundFormat);

@@ -344,13 +344,25 @@ namespace Win.Presentation
             // opened by OK or double-click.
             _selectedProject = (sender as DevExpress.XtraEditors.PictureEdit).Tag.ToString();
 
-            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
-            // With no resolver, loading the template does not fetch external DTDs or entities.
-            xml.XmlResolver = null;
-            xml.Load(_selectedProject);
-            // The .ewp must hold a /Project/BackgroundFormat element whose text is a
-            // BackgroundFormatEnum member name.
-            DataContract.BackgroundFormatEnum _BackgroundFormat = (DataContract.BackgroundFormatEnum)Enum.Parse(typeof(DataContract.BackgroundFormatEnum), xml.SelectSingleNode("//Project/BackgroundFormat").InnerText);
+            DataContract.BackgroundFormatEnum _BackgroundFormat;
+            try
+            {
+                System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+                // With no resolver, loading the template does not fetch external DTDs or entities.
+                xml.XmlResolver = null;
+                xml.Load(_selectedProject);
+                // The .ewp must hold a /Project/BackgroundFormat element whose text is a
+                // BackgroundFormatEnum member name.
+                _BackgroundFormat = (DataContract.BackgroundFormatEnum)Enum.Parse(typeof(DataContract.BackgroundFormatEnum), xml.SelectSingleNode("//Project/BackgroundFormat").InnerText);
+            }
+            catch (Exception ex)
+            {
+                // A thumbnail without its project, or a project without a format, is logged and
+                // leaves nothing selected.
+                _selectedProject = null;
+                Common.CLogger.WriteLog(Common.ELogLevel.ERROR, ex.ToString());
+                return;
+            }
             switch (_BackgroundFormat)
             {
                 case DataContract.BackgroundFormatEnum.QuarterFoldTall:
