@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -76,6 +77,28 @@ namespace Tests
                 });
 
                 Assert.Matches(@"^Background Music : tune\.mp3 - 6\.\d\d seconds$", MainFormRunner.Field<LabelControl>(form, "lblBackgroundMusic").Text);
+            }
+        }
+
+        [Fact]
+        public void ChangeMusicRefusesOwnMusicOver60Seconds()
+        {
+            string music = Path.Combine(_folder, "long.mp3");
+            Process.Start(new ProcessStartInfo("ffmpeg", "-v quiet -f lavfi -i sine=duration=61 -ar 22050 -ac 1 -b:a 16k -write_xing 0 " + music) { UseShellExecute = false }).WaitForExit();
+            bool refusedStaysOpen = false;
+            using (SelectSoundForm form = Open())
+            {
+                MainFormRunner.InDialog<SelectSoundPopupForm>(() => MainFormRunner.Field<SimpleButton>(form, "btnChangeMusic").PerformClick(), popup =>
+                {
+                    MainFormRunner.Field<CheckEdit>(popup, "cbOwnSound").Checked = true;
+                    MainFormRunner.Call(popup, "SetOwnSound", music);
+                    using (MainFormRunner.Answer(DialogResult.OK))
+                        MainFormRunner.Field<SimpleButton>(popup, "btnSelect").PerformClick();
+                    refusedStaysOpen = popup.Visible;
+                });
+
+                Assert.True(refusedStaysOpen);
+                Assert.Equal("Background Music : none", MainFormRunner.Field<LabelControl>(form, "lblBackgroundMusic").Text);
             }
         }
 

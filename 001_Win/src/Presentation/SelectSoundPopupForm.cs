@@ -20,7 +20,7 @@ namespace Win.Presentation
 		private MainDS    _ds;
 
 		private int _MAX_SOUND_LENGTH = 20;
-		private int _MAX_MUSIC_LENGTH = 60000;
+		private int _MAX_MUSIC_LENGTH = 60;
 
 		private bool _handleEvents = true;
 
@@ -87,7 +87,7 @@ namespace Win.Presentation
 				MessageBox.Show(string.Format("Max sound duration is {0} seconds.\r\nPlease select another audio file.", _MAX_SOUND_LENGTH), "Ecard Wizard");
 				return;
 			}
-			// 60000 s becomes 60,000,000 ms, which still fits in an int.
+			// Likewise a music limit of 60 s allows up to 60,000 ms.
 			if (!_isSound && (int)_mplayer.AudioLength > _MAX_MUSIC_LENGTH * 1000)
 			{
 				MessageBox.Show(string.Format("Max music duration is {0} seconds.\r\nPlease select another audio file.", _MAX_MUSIC_LENGTH), "Ecard Wizard");
