@@ -345,6 +345,8 @@ namespace Win.Presentation
                                         break;
                                 }
 
+                                // The pages of an earlier print, preview or export are released first.
+                                if (_images != null) foreach (Image old in _images) old.Dispose();
                                 _images = Project.SaveToBmp(_selectedDpi, _selectedDpi, pathName, imageFormat, _selectedPaperSize, leftRight, topBottom);
                                 try
                                 {
@@ -399,6 +401,7 @@ namespace Win.Presentation
                         {
                             // A null path keeps the pages in memory only. _images feeds
                             // image_PrintPage.
+                            if (_images != null) foreach (Image old in _images) old.Dispose();
                             _images = Project.SaveToBmp(_selectedDpi, _selectedDpi, null, ImageFormat.Png, _selectedPaperSize, leftRight, topBottom);
 
                             var image = new System.Drawing.Printing.PrintDocument();
@@ -442,6 +445,7 @@ namespace Win.Presentation
                             String pathName = (Config.DataFolder + "\\Greeting_Ecard_Preview{0}.png").Replace('\\', Path.DirectorySeparatorChar);
                             // Preview always renders at 50 dpi, ignoring the quality choice, so it
                             // never needs a download.
+                            if (_images != null) foreach (Image old in _images) old.Dispose();
                             _images = Project.SaveToBmp(50, 50, pathName, ImageFormat.Png, _selectedPaperSize, leftRight, topBottom);
 
                             try
@@ -516,8 +520,13 @@ namespace Win.Presentation
                 else
                     soundSeconds.Add((float)Config.PageDefaultAviLenght); //default page length, if the page has no sound
             }
-            // With no pages there is nothing to encode, so the thread ends here.
-            if (images.Count < 1) return;
+            // With no pages there is nothing to encode, so the thread ends here, idle again.
+            if (images.Count < 1)
+            {
+                _isCreatingMovie = false;
+                EnableDisableButtons();
+                return;
+            }
 
             // Background music longer than the pages stretches the last page so the video runs to
             // the music's end. For example, with 30 s of music and pages of 5, 5 and 8 s, 30 − 5 −
