@@ -76,6 +76,8 @@ namespace Win.Presentation
         
         private void gridSound_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header (row -1) acts on no row.
+            if (e.RowIndex < 0) return;
             if (e.ColumnIndex == SOUND_EDIT_INDEX)
             {
                 ShowSelectSoundPopupForm(true);
@@ -153,6 +155,7 @@ namespace Win.Presentation
             // The popup receives this form through Tag.
             f.Tag = this;
             f.ShowDialog();
+            f.Dispose();
         }
 
         private void btnRemoveMusic_Click(object sender, EventArgs e)
