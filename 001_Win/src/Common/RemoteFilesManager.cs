@@ -194,13 +194,14 @@ namespace Common
                                     // the write then fails.
                                     LastDownloadedFilePath = localPath;
                                     File.WriteAllBytes(localPath, HttpRequestHelper.ReadStream(stream));
+                                    // Only a file written counts as downloaded.
+                                    DownloadFilesCount++;
                                 }
                                 catch(Exception ex)
                                 {
                                     CLogger.WriteLog(ELogLevel.ERROR, ex.ToString());
                                 }
                             }
-                            DownloadFilesCount++;
                         }
                     }
                     return new RemoteItem(name, path, dt, isFolder, size);
