@@ -195,6 +195,8 @@ namespace Win.Presentation
 			if( Directory.Exists( category ) )
 			{
 				string[] extensions = new string[] { "*.*" };
+				// The previous category's thumbnails and their pictures are released.
+				foreach( PictureEdit old in _images ) { old.Image.Dispose(); old.Dispose(); }
 				_images.Clear();
 
 				for( int i = 0; i < extensions.Length; i++ )
@@ -265,7 +267,9 @@ namespace Win.Presentation
 				// Scales by the longer side so the aspect ratio is kept. A 512x256 image gives
 				// scale 4 and a 128x64 thumbnail.
 				float scale = Math.Max( img.Width / (float)IMAGE_WIDTH, img.Height / (float)IMAGE_WIDTH );
+				Image full = img;
 				img = img.GetThumbnailImage( (int) ( img.Width / scale ), (int) ( img.Height / scale ), null, new IntPtr() );
+				full.Dispose();
 			}
 			return img;
 		}

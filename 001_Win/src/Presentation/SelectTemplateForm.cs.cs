@@ -286,7 +286,8 @@ namespace Win.Presentation
             {
                 string[] searchPatterns = new string[] { "*.jpg", "*.png", "*.gif", "*.ico" };
                 // The list is rebuilt only when the folder exists. If it has gone, the previous
-                // category's thumbnails stay on screen.
+                // category's thumbnails stay on screen. Otherwise they and their pictures are released.
+                foreach (DevExpress.XtraEditors.PictureEdit old in _images) { old.Image.Dispose(); old.Dispose(); }
                 _images.Clear();
 
                 foreach (string pattern in searchPatterns)
