@@ -52,9 +52,13 @@ namespace Win.Business
                 PointF point = new PointF(GraphUtils.ConvertVirtualXToScreenX(i * 100), 1);
                 g.DrawString((i * 100).ToString(), f, b, point);
             }
+            f.Dispose();
+            b.Dispose();
+            p.Dispose();
             // The marker is drawn last so ticks and labels never cover it.
             p = new Pen(Color.DarkRed);
             g.DrawLine(p, Context.MouseLocation.X, 0, Context.MouseLocation.X, 16);
+            p.Dispose();
         }
         public static void DrawVerticalScale3(Graphics g)
         {
@@ -95,8 +99,12 @@ namespace Win.Business
                 PointF point = new PointF(1, GraphUtils.ConvertVirtualYToScreenY(i * 100));
                 g.DrawString((i * 100).ToString(), f, b, point);
             }
+            f.Dispose();
+            b.Dispose();
+            p.Dispose();
             p = new Pen(Color.DarkRed);
             g.DrawLine(p, 9, Context.MouseLocation.Y, 25, Context.MouseLocation.Y);
+            p.Dispose();
         }
     }
 }
