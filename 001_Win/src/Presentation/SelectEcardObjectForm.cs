@@ -195,6 +195,8 @@ namespace Win.Presentation
 			if( Directory.Exists( category ) )
 			{
 				string[] extensions = new string[] { "*.*" };
+				// The previous category's thumbnails and their pictures are released.
+				foreach( PictureEdit old in _images ) { old.Image.Dispose(); old.Dispose(); }
 				_images.Clear();
 
 				for( int i = 0; i < extensions.Length; i++ )
@@ -265,7 +267,9 @@ namespace Win.Presentation
 				// Scales by the longer side so the aspect ratio is kept. A 512x256 image gives
 				// scale 4 and a 128x64 thumbnail.
 				float scale = Math.Max( img.Width / (float)IMAGE_WIDTH, img.Height / (float)IMAGE_WIDTH );
+				Image full = img;
 				img = img.GetThumbnailImage( (int) ( img.Width / scale ), (int) ( img.Height / scale ), null, new IntPtr() );
+				full.Dispose();
 			}
 			return img;
 		}
@@ -316,12 +320,20 @@ namespace Win.Presentation
 			{
 				img = new Bitmap( Common.ImageFileProxy.LoadBestQuality( filename, iq ) );
 			}
-			( (System.ComponentModel.ISupportInitialize)pbPreview ).BeginInit();
-			// Centered only when smaller than the box in both dimensions, otherwise zoomed to fit.
-			if( img.Width < pbPreview.Width && img.Height < pbPreview.Height ) pbPreview.BackgroundImageLayout = ImageLayout.Center;
-			else pbPreview.BackgroundImageLayout = ImageLayout.Zoom;
-			pbPreview.BackgroundImage = img;
-			( (System.ComponentModel.ISupportInitialize)pbPreview ).EndInit();
+			// The box is set on the UI thread, while the dialog is still open. A preview whose
+			// thumbnail has lost the selection meanwhile is dropped, and the one it replaces is released.
+			if( IsHandleCreated ) Invoke( new MethodInvoker( delegate
+			{
+				if( filename != _selectedImagePath ) { img.Dispose(); return; }
+				Image old = pbPreview.BackgroundImage;
+				( (System.ComponentModel.ISupportInitialize)pbPreview ).BeginInit();
+				// Centered only when smaller than the box in both dimensions, otherwise zoomed to fit.
+				if( img.Width < pbPreview.Width && img.Height < pbPreview.Height ) pbPreview.BackgroundImageLayout = ImageLayout.Center;
+				else pbPreview.BackgroundImageLayout = ImageLayout.Zoom;
+				pbPreview.BackgroundImage = img;
+				( (System.ComponentModel.ISupportInitialize)pbPreview ).EndInit();
+				if( old != null ) old.Dispose();
+			} ) );
 		}
 
 		private void btnOwnImage_Click( object sender, EventArgs e )

@@ -286,7 +286,8 @@ namespace Win.Presentation
             {
                 string[] searchPatterns = new string[] { "*.jpg", "*.png", "*.gif", "*.ico" };
                 // The list is rebuilt only when the folder exists. If it has gone, the previous
-                // category's thumbnails stay on screen.
+                // category's thumbnails stay on screen. Otherwise they and their pictures are released.
+                foreach (DevExpress.XtraEditors.PictureEdit old in _images) { old.Image.Dispose(); old.Dispose(); }
                 _images.Clear();
 
                 foreach (string pattern in searchPatterns)
@@ -344,13 +345,25 @@ namespace Win.Presentation
             // opened by OK or double-click.
             _selectedProject = (sender as DevExpress.XtraEditors.PictureEdit).Tag.ToString();
 
-            System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
-            // With no resolver, loading the template does not fetch external DTDs or entities.
-            xml.XmlResolver = null;
-            xml.Load(_selectedProject);
-            // The .ewp must hold a /Project/BackgroundFormat element whose text is a
-            // BackgroundFormatEnum member name.
-            DataContract.BackgroundFormatEnum _BackgroundFormat = (DataContract.BackgroundFormatEnum)Enum.Parse(typeof(DataContract.BackgroundFormatEnum), xml.SelectSingleNode("//Project/BackgroundFormat").InnerText);
+            DataContract.BackgroundFormatEnum _BackgroundFormat;
+            try
+            {
+                System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
+                // With no resolver, loading the template does not fetch external DTDs or entities.
+                xml.XmlResolver = null;
+                xml.Load(_selectedProject);
+                // The .ewp must hold a /Project/BackgroundFormat element whose text is a
+                // BackgroundFormatEnum member name.
+                _BackgroundFormat = (DataContract.BackgroundFormatEnum)Enum.Parse(typeof(DataContract.BackgroundFormatEnum), xml.SelectSingleNode("//Project/BackgroundFormat").InnerText);
+            }
+            catch (Exception ex)
+            {
+                // A thumbnail without its project, or a project without a format, is logged and
+                // leaves nothing selected.
+                _selectedProject = null;
+                Common.CLogger.WriteLog(Common.ELogLevel.ERROR, ex.ToString());
+                return;
+            }
             switch (_BackgroundFormat)
             {
                 case DataContract.BackgroundFormatEnum.QuarterFoldTall:
