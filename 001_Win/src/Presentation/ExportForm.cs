@@ -307,6 +307,8 @@ namespace Win.Presentation
                 // Margins come from the spin edits, 0 to 2 in steps of 0.1.
                 var leftRight = (float)seLeftRight.Value;
                 var topBottom = (float)seTopBottom.Value;
+                // The pages of an earlier print, preview or export are released first.
+                if (_images != null) foreach (Image old in _images) old.Dispose();
                 switch (_selectedAction)
                 {
                     case ActionEnum.ConvertToImage:
@@ -345,8 +347,6 @@ namespace Win.Presentation
                                         break;
                                 }
 
-                                // The pages of an earlier print, preview or export are released first.
-                                if (_images != null) foreach (Image old in _images) old.Dispose();
                                 _images = Project.SaveToBmp(_selectedDpi, _selectedDpi, pathName, imageFormat, _selectedPaperSize, leftRight, topBottom);
                                 try
                                 {
@@ -401,7 +401,6 @@ namespace Win.Presentation
                         {
                             // A null path keeps the pages in memory only. _images feeds
                             // image_PrintPage.
-                            if (_images != null) foreach (Image old in _images) old.Dispose();
                             _images = Project.SaveToBmp(_selectedDpi, _selectedDpi, null, ImageFormat.Png, _selectedPaperSize, leftRight, topBottom);
 
                             var image = new System.Drawing.Printing.PrintDocument();
@@ -445,7 +444,6 @@ namespace Win.Presentation
                             String pathName = (Config.DataFolder + "\\Greeting_Ecard_Preview{0}.png").Replace('\\', Path.DirectorySeparatorChar);
                             // Preview always renders at 50 dpi, ignoring the quality choice, so it
                             // never needs a download.
-                            if (_images != null) foreach (Image old in _images) old.Dispose();
                             _images = Project.SaveToBmp(50, 50, pathName, ImageFormat.Png, _selectedPaperSize, leftRight, topBottom);
 
                             try
