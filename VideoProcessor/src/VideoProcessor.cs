@@ -142,14 +142,14 @@ namespace VideoProcessor
 			for (int i = 0; i < _cardPageFileNames.Length - 1; i++)
 			{
 				// Добавить 80% кадров картинки 1
-				CreateFramesInternal(_cardPageFileNames[i], (int)((float)_pageTimeDuration[i] * (float)FRAME_COUNT_PER_SECOND * 0.8F));
+				CreateFramesInternal(_cardPageFileNames[i], (int)(_pageTimeDuration[i] * FRAME_COUNT_PER_SECOND * 0.8F));
 
 				// Добавить 20% промежуточных кадров между картинкой 1 и картинкой 2
-				CreateIntermediateFramesInternal(images[i], images[i + 1], (int)((float)_pageTimeDuration[i] * (float)FRAME_COUNT_PER_SECOND * 0.2F));
+				CreateIntermediateFramesInternal(images[i], images[i + 1], (int)(_pageTimeDuration[i] * FRAME_COUNT_PER_SECOND * 0.2F));
 			}
 
 			// Добавить кадров последней картинки
-			CreateFramesInternal(_cardPageFileNames[_cardPageFileNames.Length - 1], (int)((float)_pageTimeDuration[_cardPageFileNames.Length - 1] * (float)FRAME_COUNT_PER_SECOND));
+			CreateFramesInternal(_cardPageFileNames[_cardPageFileNames.Length - 1], (int)(_pageTimeDuration[_cardPageFileNames.Length - 1] * FRAME_COUNT_PER_SECOND));
 
 			for (int i = 0; i < images.Length; i++)
 				images[i].Dispose();
@@ -185,7 +185,7 @@ namespace VideoProcessor
 		/// <param name="first">первая картинка</param>
 		/// <param name="second">вторая картинка</param>
 		/// <param name="frameCount">количество добавляемых в очередь фреймов</param>
-		private void CreateIntermediateFramesInternal(System.Drawing.Bitmap first, System.Drawing.Bitmap second, int frameCount)
+		private void CreateIntermediateFramesInternal(Bitmap first, Bitmap second, int frameCount)
 		{
 			// The blend weight runs from 0 up to (frameCount-1)/frameCount and never reaches 1.
 			// With 20 frames, the last blend frame is 95% second image, and the next page's still
@@ -193,7 +193,7 @@ namespace VideoProcessor
 			for (int i = 0; i < frameCount; i++)
 			{
                 // вычисляем пропорцию смешивания картинок
-                float matrix33 = (float)i / (float)frameCount;
+                float matrix33 = (float)i / frameCount;
 
 				// Копировать первый кадр
 				Image middle = (Image)first.Clone();
@@ -545,7 +545,7 @@ namespace VideoProcessor
 
 			// The base rate is scaled by frame area relative to 500x300. For example, Medium at
 			// 800x600 gives 1000 * 1.6 * 2 = 3200 kbit/s.
-			bitrate = (int)((float)bitrate * (float)_size.Width / (float)500 * (float)_size.Height / (float)300);
+			bitrate = (int)((float)bitrate * _size.Width / 500 * _size.Height / 300);
 
 			return bitrate;
 		}
