@@ -22,11 +22,11 @@ namespace Win.Business
             {
                 // Each paste rebuilds its own object from the stored bytes, so pasted copies don't
                 // share state with the original or with each other.
-                EcardBase newEcardObject = EcardBase.Derialize(CopyPasteBuffer.EcardObjectBytes, CopyPasteBuffer.EcardObjectType);
+                EcardBase newEcardObject = EcardBase.Deserialize(CopyPasteBuffer.EcardObjectBytes, CopyPasteBuffer.EcardObjectType);
                 Project.Instance.Sheets[(int)Context.SelectedSheet].EcardObjects.Add(newEcardObject);
                 Context.SelectedEcardObject = newEcardObject;
                 // Looked up after Add, so the index refers to the pasted copy.
-                Context.SelectedEcardGruggableBorderIndex = Project.Instance.Sheets[(int)Context.SelectedSheet].EcardObjects.IndexOf(newEcardObject);
+                Context.SelectedEcardDraggableBorderIndex = Project.Instance.Sheets[(int)Context.SelectedSheet].EcardObjects.IndexOf(newEcardObject);
             }
         }
 

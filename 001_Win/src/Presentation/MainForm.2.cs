@@ -187,7 +187,7 @@ namespace Win.Presentation
                 {
                     // A locked object must not keep an active border handle, so the handle index
                     // is cleared when locking. Unlocking leaves it null.
-                    Common.Context.SelectedEcardGruggableBorderIndex = null;
+                    Common.Context.SelectedEcardDraggableBorderIndex = null;
                 }
                 PnlMainRefresh();
             }
@@ -418,7 +418,7 @@ namespace Win.Presentation
                 Common.Context.SelectedEcardObject.IsLocked = cbIconIsLocked.Checked;
                 if (cbIconIsLocked.Checked)
                 {
-                    Common.Context.SelectedEcardGruggableBorderIndex = null;
+                    Common.Context.SelectedEcardDraggableBorderIndex = null;
                 }
                 // Size and position boxes are disabled while the icon is locked, so a locked icon
                 // cannot be moved or resized from these fields.
@@ -647,7 +647,7 @@ namespace Win.Presentation
                 Common.Context.SelectedEcardObject.IsLocked = cbShapeIsLocked.Checked;
                 if (cbShapeIsLocked.Checked)
                 {
-                    Common.Context.SelectedEcardGruggableBorderIndex = null;
+                    Common.Context.SelectedEcardDraggableBorderIndex = null;
                 }
                 // Same as for icons. Locking a shape disables its size and position boxes.
                 txtShapeWidth.Enabled = !cbShapeIsLocked.Checked;

@@ -852,7 +852,7 @@ namespace Win.Presentation
                 // Selection and the grab handle refer to objects in the state being replaced, so
                 // they are cleared before the project is restored.
                 Context.SelectedEcardObject = null;
-                Context.SelectedEcardGruggableBorderIndex = null;
+                Context.SelectedEcardDraggableBorderIndex = null;
                 UndoRedo.UndoRedoHistory<DataContract.Project>.Undo();
                 // SetSheet is called again with the unchanged sheet so that sheet-dependent state
                 // is rebuilt from the restored project.
@@ -867,7 +867,7 @@ namespace Win.Presentation
             {
 
                 Context.SelectedEcardObject = null;
-                Context.SelectedEcardGruggableBorderIndex = null;
+                Context.SelectedEcardDraggableBorderIndex = null;
                 UndoRedo.UndoRedoHistory<DataContract.Project>.Redo();
                 SetSheet(Context.SelectedSheet);
                 PnlMainRefresh();

@@ -211,21 +211,21 @@ namespace Win.Presentation
                         // Eight resize handles: the handle four positions away from the dragged
                         // one stays fixed. For example, dragging handle 1 pins handle 5, and
                         // dragging handle 6 pins handle 2.
-                        int draggableBorderIndex = (Common.Context.SelectedEcardGruggableBorderIndex.Value + 4) % 8;
+                        int draggableBorderIndex = (Common.Context.SelectedEcardDraggableBorderIndex.Value + 4) % 8;
                         PointF fixedDraggablePoint = Common.Context.SelectedEcardObject.DraggableBorderPoints[draggableBorderIndex];
                         float originalEcardMeasureResult = 0;
 
                         // Handles whose index modulo 4 is 0 or 2 scale both sides by one factor,
                         // measured against Distance of the whole size. Index modulo 4 of 1 scales
                         // only the height, and 3 scales only the width.
-                        if (Common.Context.SelectedEcardGruggableBorderIndex.Value % 4 == 0 ||
-                            Common.Context.SelectedEcardGruggableBorderIndex.Value % 4 == 2)
+                        if (Common.Context.SelectedEcardDraggableBorderIndex.Value % 4 == 0 ||
+                            Common.Context.SelectedEcardDraggableBorderIndex.Value % 4 == 2)
                             originalEcardMeasureResult = Common.GraphUtils.Distance(originalEcardSize);
 
-                        if (Common.Context.SelectedEcardGruggableBorderIndex.Value % 4 == 1)
+                        if (Common.Context.SelectedEcardDraggableBorderIndex.Value % 4 == 1)
                             originalEcardMeasureResult = originalEcardSize.Height;
 
-                        if (Common.Context.SelectedEcardGruggableBorderIndex.Value % 4 == 3)
+                        if (Common.Context.SelectedEcardDraggableBorderIndex.Value % 4 == 3)
                             originalEcardMeasureResult = originalEcardSize.Width;
 
                         PointF moveToPoint = new PointF(e.X, e.Y);
@@ -238,15 +238,15 @@ namespace Win.Presentation
                         float distanceUnzoom = Common.GraphUtils.UnZoom(distance / originalEcardMeasureResult);
                         SizeF changeToEcardSize = Size.Empty;
 
-                        if (Common.Context.SelectedEcardGruggableBorderIndex.Value % 4 == 0 ||
-                            Common.Context.SelectedEcardGruggableBorderIndex.Value % 4 == 2)
+                        if (Common.Context.SelectedEcardDraggableBorderIndex.Value % 4 == 0 ||
+                            Common.Context.SelectedEcardDraggableBorderIndex.Value % 4 == 2)
                             changeToEcardSize = new SizeF(originalEcardSize.Width * distanceUnzoom,
                                 originalEcardSize.Height * distanceUnzoom);
 
-                        if (Common.Context.SelectedEcardGruggableBorderIndex.Value % 4 == 1)
+                        if (Common.Context.SelectedEcardDraggableBorderIndex.Value % 4 == 1)
                             changeToEcardSize = new SizeF(originalEcardSize.Width, originalEcardSize.Height * distanceUnzoom);
 
-                        if (Common.Context.SelectedEcardGruggableBorderIndex.Value % 4 == 3)
+                        if (Common.Context.SelectedEcardDraggableBorderIndex.Value % 4 == 3)
                             changeToEcardSize = new SizeF(originalEcardSize.Width * distanceUnzoom, originalEcardSize.Height);
 
                         // A result under the minimum in either dimension keeps the original size.
@@ -270,7 +270,7 @@ namespace Win.Presentation
                             // Labels have four handles, so the opposite one is two positions away.
                             // For example, dragging 3 pins 1. Labels always scale both sides by
                             // the same factor.
-                            int draggableBorderIndex = (Common.Context.SelectedEcardGruggableBorderIndex.Value + 2) % 4;
+                            int draggableBorderIndex = (Common.Context.SelectedEcardDraggableBorderIndex.Value + 2) % 4;
                             PointF fixedDraggablePoint = Common.Context.SelectedEcardObject.DraggableBorderPoints[draggableBorderIndex];
                             float originalEcardMeasureResult = Common.GraphUtils.Distance(originalEcardSize);
                             PointF moveToPoint = new PointF(e.X, e.Y);
@@ -540,7 +540,7 @@ namespace Win.Presentation
         /// </summary>
         public int? SetHoverDraggableBorder(int X, int Y)
         {
-            Common.Context.SelectedEcardGruggableBorderIndex = null;
+            Common.Context.SelectedEcardDraggableBorderIndex = null;
 
             if (Common.Context.SelectedEcardObject == null) return null;
             if (Common.Context.SelectedEcardObject.DraggableBorderPoints == null) return null;
@@ -560,19 +560,19 @@ namespace Win.Presentation
                     {
                         if (region.IsVisible(X, Y))
                         {
-                            Common.Context.SelectedEcardGruggableBorderIndex = i;
+                            Common.Context.SelectedEcardDraggableBorderIndex = i;
                             break;
                         }
                     }
                 }
             }
 
-            return Common.Context.SelectedEcardGruggableBorderIndex;
+            return Common.Context.SelectedEcardDraggableBorderIndex;
         }
 
         public int? GetHoverDraggableBorder()
         {
-            return Common.Context.SelectedEcardGruggableBorderIndex;
+            return Common.Context.SelectedEcardDraggableBorderIndex;
         }
 
         private void SelectedEcardObject_Changed(object sender, EventArgs e)

@@ -17,7 +17,7 @@ namespace UndoRedo
 
 		public Project Restore()
 		{
-			return Project.Derialize(_project);
+			return Project.Deserialize(_project);
 		}
 	}
 }

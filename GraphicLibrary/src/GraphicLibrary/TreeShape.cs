@@ -292,7 +292,7 @@ namespace GraphicLibrary
 			finally
 			{
 				// The Graphics is disposed even when drawing throws.
-				if(g != null) ((IDisposable)g).Dispose();
+				if(g != null) g.Dispose();
 			}
 		}
 
@@ -338,7 +338,7 @@ namespace GraphicLibrary
             g.DrawImage(m_bitmapBack,
                 left + Common.GraphUtils.Zoom(Figure.ScaleF.Width * X),
                 top + Common.GraphUtils.Zoom(Figure.ScaleF.Height * Y),
-                (float)m_bitmapBack.Width, (float)m_bitmapBack.Height);
+                m_bitmapBack.Width, m_bitmapBack.Height);
         }
 
 		/// <summary>

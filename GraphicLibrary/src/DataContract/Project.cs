@@ -139,8 +139,7 @@ namespace DataContract
             // path.
             try
             {
-                string path = filePath;
-                using (Stream stream = File.OpenRead(path))
+                using (Stream stream = File.OpenRead(filePath))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(Project));
                     instance = (Project)serializer.Deserialize(stream);
@@ -167,24 +166,24 @@ namespace DataContract
             // objects. Saving therefore writes them into the file, and a file that holds the logo
             // already gets none again.
             string logo = Path.Combine(Config.AppImagesFolder, "wizard_back.png");
-            if (!instance.Sheets[3].EcardObjects.Exists(item => item is EcardIcon && ((EcardIcon)item).Image == logo))
+            if (!instance.Sheets[(int)SheetEnum.Back].EcardObjects.Exists(item => item is EcardIcon && ((EcardIcon)item).Image == logo))
             {
                 EcardIcon icon = new EcardIcon(logo);
                 icon.Left = 0;
                 icon.Top = 0;
-                icon.Resize((float)icon.SizeF.Width / 3, (float)icon.SizeF.Height / 3, -1);
-                Instance.Sheets[3].EcardObjects.Add(icon);
+                icon.Resize(icon.SizeF.Width / 3, icon.SizeF.Height / 3, -1);
+                Instance.Sheets[(int)SheetEnum.Back].EcardObjects.Add(icon);
                 EcardLabel label = new EcardLabel();
                 label.Text = "www.greetingcards.example";
                 label.TextFont = new SerializableFont(new Font("Tahoma", 7, FontStyle.Bold));
                 label.Top = 30;
                 label.Left = 35;
-                Instance.Sheets[3].EcardObjects.Add(label);
+                Instance.Sheets[(int)SheetEnum.Back].EcardObjects.Add(label);
                 label = new EcardLabel();
                 label.Text = "Copyright © 2010, Sample Card Studio. All rights reserved.";
                 label.TextFont = new SerializableFont(new Font("Tahoma", 7));
                 label.Top = Global.BackgroundFormatToSize[instance.BackgroundFormat].Height/2 - 15;
-                Instance.Sheets[3].EcardObjects.Add(label);
+                Instance.Sheets[(int)SheetEnum.Back].EcardObjects.Add(label);
             }
 
             // The snapshot is taken last, after the credits are added, so it matches the state
@@ -212,7 +211,7 @@ namespace DataContract
         /// On failure this returns a blank four-sheet project, never null. Unlike Load, it does not
         /// add credit objects.
         /// </summary>
-        public static Project Derialize(byte[] buffer)
+        public static Project Deserialize(byte[] buffer)
         {
             Project project = null;
             try
@@ -274,7 +273,7 @@ namespace DataContract
         /// </summary>
         public Project Clone()
         {
-            return Derialize(Serialize());
+            return Deserialize(Serialize());
         }
         public Project GetForExport()
         {
@@ -815,9 +814,9 @@ namespace DataContract
                 if (Instance.IsInvitationCard && (sheetIndex == (int)SheetEnum.Inside1 || sheetIndex == (int)SheetEnum.Back))
                     continue;
 
-                using (Image batchBm1 = new Bitmap(iWidth, iHeight))
+                using (Image sheetBitmap = new Bitmap(iWidth, iHeight))
                 {
-                    using (Graphics g = Graphics.FromImage(batchBm1))
+                    using (Graphics g = Graphics.FromImage(sheetBitmap))
                     {
                         Draw(project, g, sheetIndex, koef);
                     }
@@ -828,7 +827,7 @@ namespace DataContract
                             // The panel is shrunk inside its own bitmap to leave the border
                             // margin. A 0.25 in border at 300 dpi offsets it by 75 px and narrows
                             // a 1650 px panel to 1500 px.
-                            g.DrawImage(batchBm1, (int)(borderWidthInch * dpiX), (int)(borderHeightInch * dpiY), (iWidth - (int)(2 * borderWidthInch * dpiX)), (iHeight - (int)(2 * borderHeightInch * dpiY)));
+                            g.DrawImage(sheetBitmap, (int)(borderWidthInch * dpiX), (int)(borderHeightInch * dpiY), (iWidth - (int)(2 * borderWidthInch * dpiX)), (iHeight - (int)(2 * borderHeightInch * dpiY)));
                         }
 
                         if (rotate[sheetIndex].HasValue)
@@ -920,9 +919,9 @@ namespace DataContract
                 if (Instance.IsInvitationCard && (sheetIndex == (int)SheetEnum.Inside1 || sheetIndex == (int)SheetEnum.Back))
                     continue;
 
-                using (Image batchBm1 = new Bitmap(iWidth, iHeight))
+                using (Image sheetBitmap = new Bitmap(iWidth, iHeight))
                 {
-                    using (Graphics g = Graphics.FromImage(batchBm1))
+                    using (Graphics g = Graphics.FromImage(sheetBitmap))
                     {
                         Draw(project, g, sheetIndex, koef);
                     }
@@ -932,7 +931,7 @@ namespace DataContract
                         retindex.Add((SheetEnum)sheetIndex);
                         using (Graphics g = Graphics.FromImage(bm))
                         {
-                            g.DrawImage(batchBm1, (int)(borderWidthInch * dpiX), (int)(borderHeightInch * dpiY), (iWidth - (int)(2 * borderWidthInch * dpiX)), (iHeight - (int)(2 * borderHeightInch * dpiY)));
+                            g.DrawImage(sheetBitmap, (int)(borderWidthInch * dpiX), (int)(borderHeightInch * dpiY), (iWidth - (int)(2 * borderWidthInch * dpiX)), (iHeight - (int)(2 * borderHeightInch * dpiY)));
                         }
                     }
                 }

@@ -185,7 +185,7 @@ namespace UndoRedo
         public static IMemento<DataContract.Project> PeekUndo()
 		{
 			if (undoStack.Count > 0)
-				return (IMemento<DataContract.Project>)undoStack.Peek();
+				return undoStack.Peek();
 			else
 				return null;
 		}
@@ -198,7 +198,7 @@ namespace UndoRedo
         public static IMemento<DataContract.Project> PeekRedo()
 		{
 			if (redoStack.Count > 0)
-                return (IMemento<DataContract.Project>)redoStack.Peek();
+                return redoStack.Peek();
 			else
 				return null;
 		}

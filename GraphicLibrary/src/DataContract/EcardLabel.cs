@@ -106,23 +106,22 @@ namespace DataContract
 			// Start from the identity transform so a transform left by an earlier item does not
 			// add to this one.
 			g.ResetTransform();
-			EcardLabel el = this;
 			using (Matrix mx = new Matrix())
 			{
 				// Transparent is used as the alpha for Color.FromArgb, so it must be 0 to 255 or
 				// the brush constructor throws.
 				using (GraphicsPath gp = new System.Drawing.Drawing2D.GraphicsPath())
-				using (SolidBrush fillBrush = new SolidBrush(Color.FromArgb(el.Transparent, el.EcardColor.Color)))
+				using (SolidBrush fillBrush = new SolidBrush(Color.FromArgb(Transparent, EcardColor.Color)))
 				{
 					// Points holds the four screen corners of the box centered on Left/Top,
 					// clockwise from top-left. They get the rotation below but never the
 					// mirroring.
-					el.Points = new[]
+					Points = new[]
 					{						
-						GraphUtils.ConvertVirtualToScreen(new PointF((float) (koef.Width*(Left - SizeF.Width/2)), (float) (koef.Height*(Top - SizeF.Height/2)))),
-						GraphUtils.ConvertVirtualToScreen(new PointF((float) (koef.Width*(Left + SizeF.Width/2)), (float) (koef.Height*(Top - SizeF.Height/2)))),
-						GraphUtils.ConvertVirtualToScreen(new PointF((float) (koef.Width*(Left + SizeF.Width/2)), (float) (koef.Height*(Top + SizeF.Height/2)))),
-						GraphUtils.ConvertVirtualToScreen(new PointF((float) (koef.Width*(Left - SizeF.Width/2)), (float) (koef.Height*(Top + SizeF.Height/2))))
+						GraphUtils.ConvertVirtualToScreen(new PointF(koef.Width*(Left - SizeF.Width/2), koef.Height*(Top - SizeF.Height/2))),
+						GraphUtils.ConvertVirtualToScreen(new PointF(koef.Width*(Left + SizeF.Width/2), koef.Height*(Top - SizeF.Height/2))),
+						GraphUtils.ConvertVirtualToScreen(new PointF(koef.Width*(Left + SizeF.Width/2), koef.Height*(Top + SizeF.Height/2))),
+						GraphUtils.ConvertVirtualToScreen(new PointF(koef.Width*(Left - SizeF.Width/2), koef.Height*(Top + SizeF.Height/2)))
 					};
 
 
@@ -131,25 +130,25 @@ namespace DataContract
 					// This converts points to pixels: 14 pt at 96 dpi is 14*96/72 = 18.67 px.
 					// AddString takes the em size in world units, so the result is also scaled by
 					// zoom and by the mean of koef. Zoom 2 with koef (1,1) gives 37.33.
-					float fontSize = g.DpiY*el.TextFont.Font.SizeInPoints/72;
+					float fontSize = g.DpiY*TextFont.Font.SizeInPoints/72;
 					fontSize *= Common.Context.Zoom*((koef.Width + koef.Height)/2);
 					StringFormat f = new StringFormat();
-					f.Alignment = el.Alignment;
+					f.Alignment = Alignment;
 					// The layout box is 3% larger than the measured size, so 100 by 20 becomes 103
 					// by 20.6 before zooming.
-					gp.AddString(el.Text, el.TextFont.Font.FontFamily, (int)el.TextFont.Font.Style, fontSize,
+					gp.AddString(Text, TextFont.Font.FontFamily, (int)TextFont.Font.Style, fontSize,
 						new RectangleF(
-							GraphUtils.ConvertVirtualToScreen(new PointF((float) (koef.Width*(Left - SizeF.Width/2)), (float) (koef.Height*(Top - SizeF.Height/2)))),
+							GraphUtils.ConvertVirtualToScreen(new PointF(koef.Width*(Left - SizeF.Width/2), koef.Height*(Top - SizeF.Height/2))),
 							GraphUtils.Zoom(new SizeF((float) (koef.Width*SizeF.Width*1.03), (float) (koef.Height*SizeF.Height*1.03)))), f);
 					f.Dispose();
 
 					// Add rotate and translate transformations to the matrix.
-					mx.RotateAt((float) el.RotateAngle, GraphUtils.ConvertVirtualToScreen(new PointF((float) (koef.Width*Left), (float) (koef.Height*Top))));
+					mx.RotateAt(RotateAngle, GraphUtils.ConvertVirtualToScreen(new PointF(koef.Width*Left, koef.Height*Top)));
 					
-					mx.TransformPoints(el.Points);
+					mx.TransformPoints(Points);
 
 					// Apply the mirror transformations. 
-					PointF center = GraphUtils.ConvertVirtualToScreen(new PointF((float)(koef.Width * Left), (float)(koef.Height * Top)));
+					PointF center = GraphUtils.ConvertVirtualToScreen(new PointF(koef.Width * Left, koef.Height * Top));
 
 					// Matrix.Multiply prepends by default, so the mirror is applied before the
 					// rotation. This matrix maps y to 2*center.Y - y. The box is symmetric about
@@ -174,16 +173,16 @@ namespace DataContract
 
 					g.Transform = mx;
 					g.FillPath(fillBrush, gp);
-					if (el.IsOutline)
+					if (IsOutline)
 					{
-						using (Pen p = new Pen(Color.FromArgb(el.Transparent, Color.White)))
+						using (Pen p = new Pen(Color.FromArgb(Transparent, Color.White)))
 							g.DrawPath(p, gp);
 					}
 
 					// Only the selected object keeps the handle points set by DrawFrame.
-					if (el != Common.Context.SelectedEcardObject)
+					if (this != Common.Context.SelectedEcardObject)
 					{
-						el.DraggableBorderPoints = null;
+						DraggableBorderPoints = null;
 					}
 				}
 			}
@@ -294,44 +293,41 @@ namespace DataContract
 		/// <param name="g">Обьект отрисовки холста</param>
 		public override void DrawFrame(Graphics g)
 		{
-			EcardBase ecard = this;
 			Matrix mx = new Matrix();
 
 			// Setup graphcis to apply rotate  transformations.
-			mx.RotateAt((float) ecard.RotateAngle, GraphUtils.ConvertVirtualToScreen(new PointF(ecard.Left, ecard.Top)));
+			mx.RotateAt(RotateAngle, GraphUtils.ConvertVirtualToScreen(new PointF(Left, Top)));
 			g.Transform = mx;
 			g.SmoothingMode = SmoothingMode.None;
 
 			g.ResetTransform();
 			// The frame is red while a border handle is being dragged and black otherwise.
-			Pen bPen = Context.SelectedEcardGruggableBorderIndex != null && !IsLocked ? new Pen(Color.Red) : new Pen(Color.Black);
+			Pen bPen = Context.SelectedEcardDraggableBorderIndex != null && !IsLocked ? new Pen(Color.Red) : new Pen(Color.Black);
 			bPen.DashStyle = DashStyle.Solid;
-			g.DrawPolygon(bPen, ecard.Points);
+			g.DrawPolygon(bPen, Points);
 			bPen.Dispose();
 
 			if (!IsLocked)
 			{
 				g.SmoothingMode = SmoothingMode.None;
-				Brush bBrush = Context.SelectedEcardGruggableBorderIndex != null && !IsLocked ? new SolidBrush(Color.Red) : new SolidBrush(Color.Black);
+				Brush bBrush = Context.SelectedEcardDraggableBorderIndex != null && !IsLocked ? new SolidBrush(Color.Red) : new SolidBrush(Color.Black);
 
 				// Each handle is a 10 px square centered on a corner.
 				const int r = 10;
 
-				PointF[] screenPoints = 
+				PointF[] points = 
 				{
-					GraphUtils.ConvertVirtualToScreen(new PointF(ecard.Left - ecard.SizeF.Width / 2, ecard.Top - ecard.SizeF.Height / 2)),
-					GraphUtils.ConvertVirtualToScreen(new PointF(ecard.Left + ecard.SizeF.Width / 2, ecard.Top - ecard.SizeF.Height / 2)),
-					GraphUtils.ConvertVirtualToScreen(new PointF(ecard.Left + ecard.SizeF.Width / 2, ecard.Top + ecard.SizeF.Height / 2)),
-					GraphUtils.ConvertVirtualToScreen(new PointF(ecard.Left - ecard.SizeF.Width / 2, ecard.Top + ecard.SizeF.Height / 2))
+					GraphUtils.ConvertVirtualToScreen(new PointF(Left - SizeF.Width / 2, Top - SizeF.Height / 2)),
+					GraphUtils.ConvertVirtualToScreen(new PointF(Left + SizeF.Width / 2, Top - SizeF.Height / 2)),
+					GraphUtils.ConvertVirtualToScreen(new PointF(Left + SizeF.Width / 2, Top + SizeF.Height / 2)),
+					GraphUtils.ConvertVirtualToScreen(new PointF(Left - SizeF.Width / 2, Top + SizeF.Height / 2))
 				};
-
-				PointF[] points = screenPoints;
 
 				mx.TransformPoints(points);
 
 				// Grab points are refreshed only while the label is unlocked. A locked label keeps
 				// the last ones.
-				ecard.DraggableBorderPoints = points;
+				DraggableBorderPoints = points;
 
 				foreach (PointF point in points)
 				{

@@ -119,7 +119,7 @@ namespace DataContract
             g.ResetTransform();
             g.SmoothingMode = SmoothingMode.None;
             // The frame is red while a border handle is being dragged and black otherwise.
-            bool dragging = Context.SelectedEcardGruggableBorderIndex != null && !IsLocked;
+            bool dragging = Context.SelectedEcardDraggableBorderIndex != null && !IsLocked;
             using (Pen bPen = new Pen(dragging ? Color.Red : Color.Black))
             {
                 g.DrawPolygon(bPen, Points);

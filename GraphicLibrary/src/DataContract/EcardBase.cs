@@ -170,7 +170,7 @@ namespace DataContract
             {
                 // The serializer is built from the runtime type, so a derived element is written
                 // with its own fields and root element; reading it back needs that same type
-                // passed to Derialize.
+                // passed to Deserialize.
                 XmlSerializer serializer = new XmlSerializer(this.GetType());
                 serializer.Serialize(stream, this);
 
@@ -189,7 +189,7 @@ namespace DataContract
         /// </summary>
         /// <param name="buffer"></param>
         /// <param name="type"></param>
-        public static EcardBase Derialize(byte[] buffer, Type type)
+        public static EcardBase Deserialize(byte[] buffer, Type type)
         {
             EcardBase ecardObject = null;
 

@@ -101,7 +101,7 @@ namespace GraphicLibrary
           }
           finally
           {
-              if (pen != null) ((System.IDisposable)pen).Dispose();
+              if (pen != null) pen.Dispose();
           }
       }
    }

@@ -33,7 +33,7 @@ namespace Common
         }
 
         // if a shape is selected on the Ecard Design the index of the Border of it 
-        public static int? SelectedEcardGruggableBorderIndex;
+        public static int? SelectedEcardDraggableBorderIndex;
 
         public static bool ShowGrid = false;
         public static SheetEnum SelectedSheet = SheetEnum.Front;
