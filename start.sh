@@ -5,12 +5,12 @@
 set -e
 cd "$(dirname "$0")"
 ROOT=$(pwd)
-dotnet build 001_Win/Win.csproj -nologo -v q
-BIN="$ROOT/001_Win/bin/Debug/net48"
+dotnet build Win/Win.csproj -nologo -v q
+BIN="$ROOT/Win/bin/Debug/net48"
 # Application.CommonAppDataPath under Mono: /usr/share/<Company>/<Product>/<Version>
 DATA=/usr/share/Win/Win/1.0.0
 mkdir -p "$DATA/Files/Temp"
-cp -r 001_Win/Files/. "$DATA/Files/"
+cp -r Win/Files/. "$DATA/Files/"
 # Printing: CUPS with its PDF printer (cups-pdf) as the default queue; a printed card lands as a PDF
 # in ~/PDF of the user who runs the card editor.
 command -v cupsd >/dev/null || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq cups printer-driver-cups-pdf; } >/dev/null

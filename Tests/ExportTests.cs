@@ -23,7 +23,7 @@ namespace Tests
     /// </summary>
     public class ExportTests : IClassFixture<LibraryServer>, IDisposable
     {
-        private static readonly string Files = Path.GetFullPath(LibraryServer.Folder + "../../001_Win/Files/");
+        private static readonly string Files = Path.GetFullPath(LibraryServer.Folder + "../../Win/Files/");
         private readonly string _folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
         private readonly string _dataFolder = Config.DataFolder, _filesFolder = Config.FilesFolder;
         private MainForm _main;

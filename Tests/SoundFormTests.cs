@@ -22,7 +22,7 @@ namespace Tests
         {
             // The popup lists the shipped Files\Sounds and Files\Musics.
             Directory.CreateDirectory(_folder);
-            Config.FilesFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../001_Win/Files/");
+            Config.FilesFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../Win/Files/");
             Context.Graphics = Graphics.FromImage(new Bitmap(10, 10));
             Project.Create(BackgroundFormatEnum.HalfFoldTall);
         }

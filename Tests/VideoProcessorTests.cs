@@ -53,7 +53,7 @@ namespace Tests
             string page = Path.Combine(_dir, "page.jpg");
             new Bitmap(64, 48).Save(page, System.Drawing.Imaging.ImageFormat.Jpeg);
             string[] sounds = new string[11];
-            sounds[10] = Path.GetFullPath(LibraryServer.Folder + "../../001_Win/Files/Sounds/Effects/chime.mp3");
+            sounds[10] = Path.GetFullPath(LibraryServer.Folder + "../../Win/Files/Sounds/Effects/chime.mp3");
             string movie = Path.Combine(_dir, "card.avi");
             var processor = new Processor(Enumerable.Repeat(page, 11).ToArray(), VideoQuiality.Poor,
                 new Size(64, 48), Enumerable.Repeat(1f, 11).ToArray(), sounds, null, movie);
