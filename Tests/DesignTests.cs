@@ -157,7 +157,7 @@ namespace Tests
             F<TrackBarControl>("tbLabelOpacity").Value = 128;
             F<CheckEdit>("cbLabelFlipHorizontal").Checked = true;
             F<CheckEdit>("cbLabelIsLocked").Checked = true;
-            MainFormRunner.Call(_form, "MainForm_DoubleClick", F<PanelControl>("pnlMain"), EventArgs.Empty);
+            MainFormRunner.Call(_form, "pnlMain_DoubleClick", F<PanelControl>("pnlMain"), EventArgs.Empty);
             F<MemoEdit>("memoLabelTextEditor").Text = "Hello there";
 
             Assert.Equal("Hello there", label.Text);

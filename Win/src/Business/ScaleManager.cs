@@ -5,7 +5,7 @@ namespace Win.Business
 {
     public class ScaleManager
     {
-        public static void DrawHorizontalScale3(Graphics g)
+        public static void DrawHorizontalScale(Graphics g)
         {
             Pen p = new Pen(Color.Black);
             int delta = 5000;
@@ -60,7 +60,7 @@ namespace Win.Business
             g.DrawLine(p, Context.MouseLocation.X, 0, Context.MouseLocation.X, 16);
             p.Dispose();
         }
-        public static void DrawVerticalScale3(Graphics g)
+        public static void DrawVerticalScale(Graphics g)
         {
             Pen p = new Pen(Color.Black);
             int delta = 5000;

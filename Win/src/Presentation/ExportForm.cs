@@ -400,19 +400,19 @@ namespace Win.Presentation
                     case ActionEnum.Print:
                         {
                             // A null path keeps the pages in memory only. _images feeds
-                            // image_PrintPage.
+                            // printDocument_PrintPage.
                             _images = Project.SaveToBmp(_selectedDpi, _selectedDpi, null, ImageFormat.Png, _selectedPaperSize, leftRight, topBottom);
 
-                            var image = new System.Drawing.Printing.PrintDocument();
-                            image.PrintPage += image_PrintPage;
-                            pdImage.Document = image;
+                            var printDocument = new System.Drawing.Printing.PrintDocument();
+                            printDocument.PrintPage += printDocument_PrintPage;
+                            pdImage.Document = printDocument;
 
                             if (pdImage.ShowDialog() == DialogResult.OK)
                             {
                                 // Resets the page counter so a second print starts from the first
                                 // page.
                                 _pageIndex = 0;
-                                image.Print();
+                                printDocument.Print();
                                 Close();
                             }
                             break;
@@ -534,12 +534,12 @@ namespace Win.Presentation
                 var f = TagLib.File.Create(Project.Instance.MusicPath);
                 var secondsMusic = (float)f.Properties.Duration.TotalMilliseconds / 1000f;
 
-                var secondsMusic1 = secondsMusic;
+                var secondsMusicLeft = secondsMusic;
                 for (int i = 0; i < soundSeconds.Count - 1; i++)
                 {
-                    secondsMusic1 -= soundSeconds[i];
+                    secondsMusicLeft -= soundSeconds[i];
                 }
-                soundSeconds[soundSeconds.Count - 1] = Math.Max(soundSeconds[soundSeconds.Count - 1], secondsMusic1);
+                soundSeconds[soundSeconds.Count - 1] = Math.Max(soundSeconds[soundSeconds.Count - 1], secondsMusicLeft);
             }
 
             VideoQuiality quality;
@@ -569,8 +569,7 @@ namespace Win.Presentation
             {
                 size = pic.Size;
             }
-            string soundFilter = Project.Instance.MusicPath;
-            _videoProcessor = new Processor(images.ToArray(), quality, size, soundSeconds.ToArray(), sound.ToArray(), soundFilter, resultVideoFileName);
+            _videoProcessor = new Processor(images.ToArray(), quality, size, soundSeconds.ToArray(), sound.ToArray(), Project.Instance.MusicPath, resultVideoFileName);
             _videoProcessor.Start();
             _isCreatingMovie = false;
             EnableDisableButtons();
@@ -613,7 +612,7 @@ namespace Win.Presentation
         }
 
         private int _pageIndex = 0;
-        void image_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        void printDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // Each page image is drawn at the top-left of the printed page, at its size in
             // hundredths of an inch (the printer's unit; libgdiplus would take each pixel for one).

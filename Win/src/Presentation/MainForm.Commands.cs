@@ -113,7 +113,7 @@ namespace Win.Presentation
         }
 
 
-        private void cb2SheetOnly_CheckedChanged(object sender, EventArgs e)
+        private void cbInvitationCard_CheckedChanged(object sender, EventArgs e)
         {
             // The guard keeps ChangeSheetMode from running when code sets the check box itself.
             if (!_handleEvent) return;
@@ -516,7 +516,7 @@ namespace Win.Presentation
             LeftButtonAction(SelectGraphicTypeEnum.Graphic);
         }
 
-        private void btnTemlpate_Click(object sender, EventArgs e)
+        private void btnTemplate_Click(object sender, EventArgs e)
         {
             TemplateAction();
         }
@@ -680,13 +680,13 @@ namespace Win.Presentation
 
         private void pnlPanelHorizontalScale_Paint(object sender, PaintEventArgs e)
         {
-            ScaleManager.DrawHorizontalScale3(e.Graphics);
+            ScaleManager.DrawHorizontalScale(e.Graphics);
         }
 
         private void pnlPanelVerticalScale_Paint(object sender, PaintEventArgs e)
         {
 
-            ScaleManager.DrawVerticalScale3(e.Graphics);
+            ScaleManager.DrawVerticalScale(e.Graphics);
         }
 
 

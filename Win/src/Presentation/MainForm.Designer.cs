@@ -185,7 +185,7 @@ namespace Win.Presentation
             this.btnLabelStrikeout = new DevExpress.XtraEditors.SimpleButton();
             this.lblLabelColor = new DevExpress.XtraEditors.LabelControl();
             this.ceLabelColor = new DevExpress.XtraEditors.ComboBoxEdit();
-            this.grLabelRotaleAngleAndOpacity = new DevExpress.XtraEditors.GroupControl();
+            this.gbLabelRotateAngle = new DevExpress.XtraEditors.GroupControl();
             this.lblLabelRotate = new DevExpress.XtraEditors.LabelControl();
             this.txtLabelRotateAngle = new DevExpress.XtraEditors.TextEdit();
             this.tbLabelRotateAngle = new DevExpress.XtraEditors.TrackBarControl();
@@ -208,7 +208,7 @@ namespace Win.Presentation
             this.txtIconHeight = new DevExpress.XtraEditors.TextEdit();
             this.cbIconLockRatio = new DevExpress.XtraEditors.CheckEdit();
             this.btnIconResetSize = new DevExpress.XtraEditors.SimpleButton();
-            this.grIconRotaleAngle = new DevExpress.XtraEditors.GroupControl();
+            this.gbIconRotateAngle = new DevExpress.XtraEditors.GroupControl();
             this.lblIconRotateAngle = new DevExpress.XtraEditors.LabelControl();
             this.txtIconRotateAngle = new DevExpress.XtraEditors.TextEdit();
             this.tbIconRotateAngle = new DevExpress.XtraEditors.TrackBarControl();
@@ -279,12 +279,12 @@ namespace Win.Presentation
             this.pnlRightLabel.SuspendLayout();
             this.gbLabelText.SuspendLayout();
             this.gbLabelFont.SuspendLayout();
-            this.grLabelRotaleAngleAndOpacity.SuspendLayout();
+            this.gbLabelRotateAngle.SuspendLayout();
             this.gbLabelOpacity.SuspendLayout();
             this.gbLabelFlip.SuspendLayout();
             this.pnlRightIcon.SuspendLayout();
             this.gbLocationAndSize.SuspendLayout();
-            this.grIconRotaleAngle.SuspendLayout();
+            this.gbIconRotateAngle.SuspendLayout();
             this.gbIconOpacity.SuspendLayout();
             this.gbIconFlip.SuspendLayout();
             this.pnlRightShape.SuspendLayout();
@@ -953,7 +953,7 @@ namespace Win.Presentation
             this.btnTemplate.Size = new System.Drawing.Size(80, 26);
             this.btnTemplate.TabIndex = 0;
             this.btnTemplate.Text = "Template";
-            this.btnTemplate.Click += new System.EventHandler(this.btnTemlpate_Click);
+            this.btnTemplate.Click += new System.EventHandler(this.btnTemplate_Click);
             // 
             // btnBackground
             // 
@@ -1092,7 +1092,7 @@ namespace Win.Presentation
             this.pnlMain.Name = "pnlMain";
             this.pnlMain.Size = new System.Drawing.Size(625, 527);
             this.pnlMain.TabIndex = 0;
-            this.pnlMain.DoubleClick += new System.EventHandler(this.MainForm_DoubleClick);
+            this.pnlMain.DoubleClick += new System.EventHandler(this.pnlMain_DoubleClick);
             this.pnlMain.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlMain_Paint);
             this.pnlMain.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pnlMain_MouseDown);
             this.pnlMain.MouseEnter += new System.EventHandler(this.pnlMain_MouseEnter);
@@ -1174,7 +1174,7 @@ namespace Win.Presentation
             this.cbInvitationCard.Size = new System.Drawing.Size(196, 19);
             this.cbInvitationCard.TabIndex = 24;
             this.cbInvitationCard.Properties.Caption = "Invitation card (2 pages)";
-            this.cbInvitationCard.CheckedChanged += new System.EventHandler(this.cb2SheetOnly_CheckedChanged);
+            this.cbInvitationCard.CheckedChanged += new System.EventHandler(this.cbInvitationCard_CheckedChanged);
             // 
             // cbGrid
             // 
@@ -1268,7 +1268,7 @@ namespace Win.Presentation
             this.pnlRightLabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right));
             this.pnlRightLabel.Controls.Add(this.gbLabelText);
             this.pnlRightLabel.Controls.Add(this.gbLabelFont);
-            this.pnlRightLabel.Controls.Add(this.grLabelRotaleAngleAndOpacity);
+            this.pnlRightLabel.Controls.Add(this.gbLabelRotateAngle);
             this.pnlRightLabel.Controls.Add(this.gbLabelOpacity);
             this.pnlRightLabel.Controls.Add(this.gbLabelFlip);
             this.pnlRightLabel.Controls.Add(this.cbLabelIsLocked);
@@ -1297,7 +1297,7 @@ namespace Win.Presentation
             this.memoLabelText.Name = "memoLabelText";
             this.memoLabelText.Size = new System.Drawing.Size(212, 60);
             this.memoLabelText.TabIndex = 0;
-            this.memoLabelText.TextChanged += new System.EventHandler(this.txtLabelText_TextChanged);
+            this.memoLabelText.TextChanged += new System.EventHandler(this.memoLabelText_TextChanged);
             // 
             // btnAlignLeft
             // 
@@ -1440,16 +1440,16 @@ namespace Win.Presentation
             this.ceLabelColor.Click += new System.EventHandler(this.ceLabelColor_Click);
             this.ceLabelColor.EditValueChanged += new System.EventHandler(this.ceLabelColor_EditValueChanged);
             // 
-            // grLabelRotaleAngleAndOpacity
+            // gbLabelRotateAngle
             // 
-            this.grLabelRotaleAngleAndOpacity.Controls.Add(this.lblLabelRotate);
-            this.grLabelRotaleAngleAndOpacity.Controls.Add(this.txtLabelRotateAngle);
-            this.grLabelRotaleAngleAndOpacity.Controls.Add(this.tbLabelRotateAngle);
-            this.grLabelRotaleAngleAndOpacity.Location = new System.Drawing.Point(6, 312);
-            this.grLabelRotaleAngleAndOpacity.Name = "grLabelRotaleAngleAndOpacity";
-            this.grLabelRotaleAngleAndOpacity.Size = new System.Drawing.Size(228, 80);
-            this.grLabelRotaleAngleAndOpacity.TabIndex = 2;
-            this.grLabelRotaleAngleAndOpacity.Text = "Rotate";
+            this.gbLabelRotateAngle.Controls.Add(this.lblLabelRotate);
+            this.gbLabelRotateAngle.Controls.Add(this.txtLabelRotateAngle);
+            this.gbLabelRotateAngle.Controls.Add(this.tbLabelRotateAngle);
+            this.gbLabelRotateAngle.Location = new System.Drawing.Point(6, 312);
+            this.gbLabelRotateAngle.Name = "gbLabelRotateAngle";
+            this.gbLabelRotateAngle.Size = new System.Drawing.Size(228, 80);
+            this.gbLabelRotateAngle.TabIndex = 2;
+            this.gbLabelRotateAngle.Text = "Rotate";
             // 
             // lblLabelRotate
             // 
@@ -1546,7 +1546,7 @@ namespace Win.Presentation
             // 
             this.pnlRightIcon.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right));
             this.pnlRightIcon.Controls.Add(this.gbLocationAndSize);
-            this.pnlRightIcon.Controls.Add(this.grIconRotaleAngle);
+            this.pnlRightIcon.Controls.Add(this.gbIconRotateAngle);
             this.pnlRightIcon.Controls.Add(this.gbIconOpacity);
             this.pnlRightIcon.Controls.Add(this.gbIconFlip);
             this.pnlRightIcon.Controls.Add(this.cbIconIsLocked);
@@ -1657,16 +1657,16 @@ namespace Win.Presentation
             this.btnIconResetSize.Text = "Reset size";
             this.btnIconResetSize.Click += new System.EventHandler(this.btnIconResetSize_Click);
             // 
-            // grIconRotaleAngle
+            // gbIconRotateAngle
             // 
-            this.grIconRotaleAngle.Controls.Add(this.lblIconRotateAngle);
-            this.grIconRotaleAngle.Controls.Add(this.txtIconRotateAngle);
-            this.grIconRotaleAngle.Controls.Add(this.tbIconRotateAngle);
-            this.grIconRotaleAngle.Location = new System.Drawing.Point(6, 138);
-            this.grIconRotaleAngle.Name = "grIconRotaleAngle";
-            this.grIconRotaleAngle.Size = new System.Drawing.Size(228, 80);
-            this.grIconRotaleAngle.TabIndex = 1;
-            this.grIconRotaleAngle.Text = "Rotate";
+            this.gbIconRotateAngle.Controls.Add(this.lblIconRotateAngle);
+            this.gbIconRotateAngle.Controls.Add(this.txtIconRotateAngle);
+            this.gbIconRotateAngle.Controls.Add(this.tbIconRotateAngle);
+            this.gbIconRotateAngle.Location = new System.Drawing.Point(6, 138);
+            this.gbIconRotateAngle.Name = "gbIconRotateAngle";
+            this.gbIconRotateAngle.Size = new System.Drawing.Size(228, 80);
+            this.gbIconRotateAngle.TabIndex = 1;
+            this.gbIconRotateAngle.Text = "Rotate";
             // 
             // lblIconRotateAngle
             // 
@@ -2301,8 +2301,8 @@ namespace Win.Presentation
             this.gbIconFlip.PerformLayout();
             this.gbIconOpacity.ResumeLayout(false);
             this.gbIconOpacity.PerformLayout();
-            this.grIconRotaleAngle.ResumeLayout(false);
-            this.grIconRotaleAngle.PerformLayout();
+            this.gbIconRotateAngle.ResumeLayout(false);
+            this.gbIconRotateAngle.PerformLayout();
             this.gbLocationAndSize.ResumeLayout(false);
             this.gbLocationAndSize.PerformLayout();
             this.pnlRightIcon.ResumeLayout(false);
@@ -2311,8 +2311,8 @@ namespace Win.Presentation
             this.gbLabelFlip.PerformLayout();
             this.gbLabelOpacity.ResumeLayout(false);
             this.gbLabelOpacity.PerformLayout();
-            this.grLabelRotaleAngleAndOpacity.ResumeLayout(false);
-            this.grLabelRotaleAngleAndOpacity.PerformLayout();
+            this.gbLabelRotateAngle.ResumeLayout(false);
+            this.gbLabelRotateAngle.PerformLayout();
             this.gbLabelFont.ResumeLayout(false);
             this.gbLabelFont.PerformLayout();
             this.gbLabelText.ResumeLayout(false);
@@ -2340,7 +2340,7 @@ namespace Win.Presentation
         private DevExpress.XtraEditors.TrackBarControl tbLabelRotateAngle;
         private DevExpress.XtraEditors.LabelControl lblLabelFont;
         private DevExpress.XtraEditors.LabelControl lblLabelColor;
-        private DevExpress.XtraEditors.GroupControl grLabelRotaleAngleAndOpacity;
+        private DevExpress.XtraEditors.GroupControl gbLabelRotateAngle;
         private DevExpress.XtraEditors.GroupControl gbLabelOpacity;
         private DevExpress.XtraEditors.TrackBarControl tbLabelOpacity;
         private DevExpress.XtraEditors.GroupControl gbLabelFont;
@@ -2365,7 +2365,7 @@ namespace Win.Presentation
         private DevExpress.XtraEditors.LabelControl lblIconWidth;
         private DevExpress.XtraEditors.GroupControl gbIconOpacity;
         private DevExpress.XtraEditors.TrackBarControl tbIconOpacity;
-        private DevExpress.XtraEditors.GroupControl grIconRotaleAngle;
+        private DevExpress.XtraEditors.GroupControl gbIconRotateAngle;
         private DevExpress.XtraEditors.TrackBarControl tbIconRotateAngle;
         private DevExpress.XtraEditors.TextEdit txtIconRotateAngle;
         private DevExpress.XtraEditors.LabelControl lblIconRotateAngle;

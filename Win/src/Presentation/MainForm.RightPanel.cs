@@ -673,13 +673,13 @@ namespace Win.Presentation
 
         private void btnShapeResetSize_Click(object sender, EventArgs e)
         {
-            DataContract.EcardShape icon = Common.Context.SelectedEcardObject as DataContract.EcardShape;
+            DataContract.EcardShape shape = Common.Context.SelectedEcardObject as DataContract.EcardShape;
             // Reset acts on the selected shape only. The handler returns when the selection is not
             // a shape.
-            if (icon == null) return;
+            if (shape == null) return;
 
             UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
-            icon.ResetSize();
+            shape.ResetSize();
             PnlMainRefresh();
         }
 

@@ -685,7 +685,7 @@ namespace Win.Presentation
             PnlMainRefresh();
         }
 
-        private void txtLabelText_TextChanged(object sender, EventArgs e)
+        private void memoLabelText_TextChanged(object sender, EventArgs e)
         {
             if (!_handleEvent) return;
 
@@ -782,7 +782,7 @@ namespace Win.Presentation
 
         }
 
-        private void MainForm_DoubleClick(object sender, EventArgs e)
+        private void pnlMain_DoubleClick(object sender, EventArgs e)
         {
             EcardLabel ecardLabel = GetHoverObject() as EcardLabel;
 

@@ -104,15 +104,15 @@ namespace Win.Presentation
 			// Shapes sit directly under the files folder, while the other types sit under the
 			// Preview quality folder. FilesFolder is joined without a separator, so it must end
 			// with one.
-			string templatesPath =
+			string graphicTypePath =
 				_selectGraphicType == DataContract.SelectGraphicTypeEnum.Shape ?
 				string.Format( "{0}{1}", Common.Config.FilesFolder, ilbGraphicType.SelectedValue ) :
 				string.Format( "{0}{1}\\{2}", Common.Config.FilesFolder, Common.ImageQualityEnum.Preview, ilbGraphicType.SelectedValue );
 
 			lbCategory.Items.Clear();
-			if( Directory.Exists( templatesPath ) )
+			if( Directory.Exists( graphicTypePath ) )
 			{
-				string[] dirs = Directory.GetDirectories( templatesPath );
+				string[] dirs = Directory.GetDirectories( graphicTypePath );
 				for( int i = 0; i < dirs.Length; i++ )
 				{
 					// Keeps only the last path segment, the folder name.

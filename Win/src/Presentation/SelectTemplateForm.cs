@@ -345,7 +345,7 @@ namespace Win.Presentation
             // opened by OK or double-click.
             _selectedProject = (sender as DevExpress.XtraEditors.PictureEdit).Tag.ToString();
 
-            DataContract.BackgroundFormatEnum _BackgroundFormat;
+            DataContract.BackgroundFormatEnum backgroundFormat;
             try
             {
                 System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
@@ -354,7 +354,7 @@ namespace Win.Presentation
                 xml.Load(_selectedProject);
                 // The .ewp must hold a /Project/BackgroundFormat element whose text is a
                 // BackgroundFormatEnum member name.
-                _BackgroundFormat = (DataContract.BackgroundFormatEnum)Enum.Parse(typeof(DataContract.BackgroundFormatEnum), xml.SelectSingleNode("//Project/BackgroundFormat").InnerText);
+                backgroundFormat = (DataContract.BackgroundFormatEnum)Enum.Parse(typeof(DataContract.BackgroundFormatEnum), xml.SelectSingleNode("//Project/BackgroundFormat").InnerText);
             }
             catch (Exception ex)
             {
@@ -364,7 +364,7 @@ namespace Win.Presentation
                 Common.CLogger.WriteLog(Common.ELogLevel.ERROR, ex.ToString());
                 return;
             }
-            switch (_BackgroundFormat)
+            switch (backgroundFormat)
             {
                 case DataContract.BackgroundFormatEnum.QuarterFoldTall:
                 // Any other format value is shown as Quarter Fold Tall.
