@@ -516,7 +516,7 @@ namespace Win.Presentation
                 if (Project.Instance.Sheets[sheetItem].SoundSeconds != 0)
                     soundSeconds.Add((float)Project.Instance.Sheets[sheetItem].SoundSeconds);
                 else
-                    soundSeconds.Add((float)Config.PageDefaultAviLenght); //default page length, if the page has no sound
+                    soundSeconds.Add(Config.PageDefaultAviLenght); //default page length, if the page has no sound
             }
             // With no pages there is nothing to encode, so the thread ends here, idle again.
             if (images.Count < 1)

@@ -94,8 +94,8 @@ namespace Win.Presentation
             DataContract.Project.Instance.IsInvitationCard = cbInvitationCard.Checked;
             if (DataContract.Project.Instance.IsInvitationCard) // Only two sheets ( 0 - Front, 2 - Back )
             {
-                DataContract.Project.Instance.Sheets[1] = new DataContract.Sheet();
-                DataContract.Project.Instance.Sheets[3] = new DataContract.Sheet();
+                DataContract.Project.Instance.Sheets[(int)DataContract.SheetEnum.Inside1] = new DataContract.Sheet();
+                DataContract.Project.Instance.Sheets[(int)DataContract.SheetEnum.Back] = new DataContract.Sheet();
             }
             SetSheet(Common.Context.SelectedSheet);
             PnlMainRefresh();
@@ -139,13 +139,13 @@ namespace Win.Presentation
             Common.Context.ScrollY = 0;
             Common.Context.PnlMainSize = Common.Context.AreaSize;
             if (btnSheetFront.Image != null) btnSheetFront.Image.Dispose();
-            btnSheetFront.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 0, ( btnSheetFront.Width - 4 ), ( btnSheetFront.Height - 4 ));
+            btnSheetFront.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, (int)DataContract.SheetEnum.Front, ( btnSheetFront.Width - 4 ), ( btnSheetFront.Height - 4 ));
             if (btnSheetInside1.Image != null) btnSheetInside1.Image.Dispose();
-            btnSheetInside1.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 1, ( btnSheetInside1.Width - 4 ), ( btnSheetInside1.Height - 4 ));
+            btnSheetInside1.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, (int)DataContract.SheetEnum.Inside1, ( btnSheetInside1.Width - 4 ), ( btnSheetInside1.Height - 4 ));
             if (btnSheetInside2.Image != null) btnSheetInside2.Image.Dispose();
-            btnSheetInside2.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 2, ( btnSheetInside2.Width - 4 ), ( btnSheetInside2.Height - 4 ));
+            btnSheetInside2.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, (int)DataContract.SheetEnum.Inside2, ( btnSheetInside2.Width - 4 ), ( btnSheetInside2.Height - 4 ));
             if (btnSheetBack.Image != null) btnSheetBack.Image.Dispose();
-            btnSheetBack.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, 3, ( btnSheetBack.Width - 4 ), ( btnSheetBack.Height - 4 ));
+            btnSheetBack.Image = DataContract.Project.DrawThumbnail(DataContract.Project.Instance, (int)DataContract.SheetEnum.Back, ( btnSheetBack.Width - 4 ), ( btnSheetBack.Height - 4 ));
             Common.Context.Zoom = zoom;
             Common.Context.ScrollX = scrollX;
             Common.Context.ScrollY = scrollY;
@@ -195,8 +195,8 @@ namespace Win.Presentation
         {
             UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
             DataContract.EcardLabel ecardObject = new DataContract.EcardLabel();
-            ecardObject.Left = (float)Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
-            ecardObject.Top = (float)Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
+            ecardObject.Left = Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
+            ecardObject.Top = Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
             DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].EcardObjects.Add(ecardObject);
             PnlMainRefresh();
             return ecardObject;
@@ -409,8 +409,8 @@ namespace Win.Presentation
                 case DataContract.SelectGraphicTypeEnum.Graphic:
                     {
                         DataContract.EcardIcon ecardObject = new DataContract.EcardIcon(imagePath);
-                        ecardObject.Left = (float)Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
-                        ecardObject.Top = (float)Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
+                        ecardObject.Left = Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
+                        ecardObject.Top = Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
                         DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].EcardObjects.Add(ecardObject);
                         break;
                     }
@@ -431,8 +431,8 @@ namespace Win.Presentation
                 case DataContract.SelectGraphicTypeEnum.Shape:
                     {
                         DataContract.EcardShape ecardObject = new DataContract.EcardShape(imagePath);
-                        ecardObject.Left = (float)Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
-                        ecardObject.Top = (float)Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
+                        ecardObject.Left = Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
+                        ecardObject.Top = Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
                         DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].EcardObjects.Add(ecardObject);
                         break;
                     }
@@ -464,8 +464,8 @@ namespace Win.Presentation
             }
 
             DataContract.EcardIcon ecardObject = new DataContract.EcardIcon(newIconFile);
-            ecardObject.Left = (float)Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
-            ecardObject.Top = (float)Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
+            ecardObject.Left = Common.GraphUtils.ConvertScreenXToVirtualX(Common.Context.PnlMainSize.Width / 2);
+            ecardObject.Top = Common.GraphUtils.ConvertScreenYToVirtualY(Common.Context.PnlMainSize.Height / 2);
             DataContract.Project.Instance.Sheets[(int)Common.Context.SelectedSheet].EcardObjects.Add(ecardObject);
             SetRightPanel(ecardObject);
             Common.Context.SelectedEcardObject = ecardObject;
@@ -525,9 +525,8 @@ namespace Win.Presentation
         {
             if (newZoom > 300 || newZoom < 30) return;
             _handleEvent = false;
-            seZoom.Value = (decimal)(float)newZoom;
+            seZoom.Value = (decimal)newZoom;
             Common.Context.Zoom = newZoom / 100f;
-            Size size = Common.Global.BackgroundFormatToSize[DataContract.Project.Instance.BackgroundFormat];
             SetAreaSize();
             _handleEvent = true;
         }
@@ -608,13 +607,9 @@ namespace Win.Presentation
 
         public void PnlMainRefresh()
         {
-            System.Windows.Forms.MethodInvoker pnlMainRefreshDelegate = null;
             if (this.InvokeRequired)
             {
-                if (pnlMainRefreshDelegate == null)
-                    pnlMainRefreshDelegate = new System.Windows.Forms.MethodInvoker(
-                        delegate() { PnlMainRefresh(); });
-                this.Invoke(pnlMainRefreshDelegate);
+                this.Invoke(new MethodInvoker(delegate { PnlMainRefresh(); }));
                 return;
             }
             this.pnlMain.Refresh();

@@ -931,8 +931,8 @@ namespace Win.Presentation
                 // The pasted object is placed at the panel centre, converted to virtual
                 // coordinates; an 801-pixel-wide panel gives screen x 400 because of integer
                 // division.
-                Context.SelectedEcardObject.Left = (float)GraphUtils.ConvertScreenXToVirtualX(Context.PnlMainSize.Width / 2);
-                Context.SelectedEcardObject.Top = (float)GraphUtils.ConvertScreenYToVirtualY(Context.PnlMainSize.Height / 2);
+                Context.SelectedEcardObject.Left = GraphUtils.ConvertScreenXToVirtualX(Context.PnlMainSize.Width / 2);
+                Context.SelectedEcardObject.Top = GraphUtils.ConvertScreenYToVirtualY(Context.PnlMainSize.Height / 2);
                 SetRightPanel(Context.SelectedEcardObject);
                 BringToFrontAction(false);
             }
@@ -967,7 +967,7 @@ namespace Win.Presentation
         private void ChangeEcardObjectSize(SizeF size, int staticBorderIndex, bool doRefresh)
         {
             // Width and height must each be within 5 to 9999, or nothing changes.
-            if (size.Width < 5 || size.Height < 5 || size.Width > 9999 || size.Height > 9999) return;
+            if (size.Width < Global.MinEcardSize.Width || size.Height < Global.MinEcardSize.Height || size.Width > 9999 || size.Height > 9999) return;
             bool prev = _handleEvent;
             _handleEvent = false;
             EcardBase ecardObject = GetHoverObject();

@@ -277,7 +277,7 @@ namespace Win.Presentation
                         // 150.
                         float xRate = icon.SizeF.Width;
                         float yRate = icon.SizeF.Height;
-                        h = (int)((float)w * yRate / xRate);
+                        h = (int)(w * yRate / xRate);
                     }
                     ChangeEcardObjectSize(new Size(w, h), -1, true);
                 }
@@ -297,7 +297,7 @@ namespace Win.Presentation
                     UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
                     // Top is entered as an integer and stored as a float. Text that does not parse
                     // is ignored without recording an undo step.
-                    icon.Top = (float)y;
+                    icon.Top = y;
                 }
             }
             PnlMainRefresh();
@@ -322,7 +322,7 @@ namespace Win.Presentation
                         // given height 80 gets width 80 * 200 / 100 = 160.
                         float xRate = icon.SizeF.Width;
                         float yRate = icon.SizeF.Height;
-                        w = (int)((float)h * xRate / yRate);
+                        w = (int)(h * xRate / yRate);
                     }
                     ChangeEcardObjectSize(new Size(w, h), -1, true);
                 }
@@ -341,7 +341,7 @@ namespace Win.Presentation
                 {
                     UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
                     // Left follows the same parse rule as Top. Only whole numbers are accepted.
-                    icon.Left = (float)x;
+                    icon.Left = x;
                 }
             }
             PnlMainRefresh();
@@ -500,7 +500,7 @@ namespace Win.Presentation
                         // height 90 * 40 / 120 = 27.
                         float xRate = shape.SizeF.Width;
                         float yRate = shape.SizeF.Height;
-                        h = (int)((float)w * yRate / xRate);
+                        h = (int)(w * yRate / xRate);
                     }
                     ChangeEcardObjectSize(new Size(w, h), -1, true);
                 }
@@ -518,7 +518,7 @@ namespace Win.Presentation
                 if (int.TryParse(txtShapeTop.Text, out y))
                 {
                     UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
-                    shape.Top = (float)y;
+                    shape.Top = y;
                 }
             }
             PnlMainRefresh();
@@ -542,7 +542,7 @@ namespace Win.Presentation
                         // width 50 * 120 / 40 = 150.
                         float xRate = shape.SizeF.Width;
                         float yRate = shape.SizeF.Height;
-                        w = (int)((float)h * xRate / yRate);
+                        w = (int)(h * xRate / yRate);
                     }
                     ChangeEcardObjectSize(new Size(w, h), -1, true);
                 }
@@ -560,7 +560,7 @@ namespace Win.Presentation
                 if (int.TryParse(txtShapeLeft.Text, out x))
                 {
                     UndoRedo.UndoRedoHistory<DataContract.Project>.Do();
-                    shape.Left = (float)x;
+                    shape.Left = x;
                 }
             }
             PnlMainRefresh();

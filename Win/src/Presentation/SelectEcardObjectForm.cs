@@ -301,9 +301,9 @@ namespace Win.Presentation
 			Common.ImageQualityEnum iq = (Common.ImageQualityEnum) ( (object[])data )[ 1 ];
 
 			Image img;
-			if( filename.ToString().ToLower().EndsWith( ".glo" ) )
+			if( filename.ToLower().EndsWith( ".glo" ) )
 			{
-				GraphicLibrary.Figure figure = GraphicLibrary.Figure.Load( filename.ToString() );
+				GraphicLibrary.Figure figure = GraphicLibrary.Figure.Load( filename );
 				img = new Bitmap( figure.Area.Width, figure.Area.Height );
 				Graphics g = Graphics.FromImage( img );
 				try

@@ -62,7 +62,7 @@ namespace Win.Presentation
                 }
 
                 // Rows 1 and 3 are only hidden. Apply still writes their values back.
-                if (Project.Instance.IsInvitationCard && (i== 1 || i== 3))
+                if (Project.Instance.IsInvitationCard && (i == (int)SheetEnum.Inside1 || i == (int)SheetEnum.Back))
                     gridSound.Rows[i].Visible = false;
             }
 
