@@ -191,8 +191,8 @@ namespace Win.Presentation
         {
 
             // The order must match the ddlPaperSize items: Letter, A4, Executive.
-            SizeF[] _paperSizes = new SizeF[] { PaperSize.Letter, PaperSize.A4, PaperSize.Executive };
-            _selectedPaperSize = _paperSizes[ddlPaperSize.SelectedIndex];
+            SizeF[] paperSizes = new SizeF[] { PaperSize.Letter, PaperSize.A4, PaperSize.Executive };
+            _selectedPaperSize = paperSizes[ddlPaperSize.SelectedIndex];
         }
 
         private bool DownloadHiQualityImagesRequest()
