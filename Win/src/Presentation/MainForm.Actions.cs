@@ -92,7 +92,7 @@ namespace Win.Presentation
                 }
             }
             DataContract.Project.Instance.IsInvitationCard = cbInvitationCard.Checked;
-            if (DataContract.Project.Instance.IsInvitationCard) // Only two sheets ( 0 - Front, 2 - Back )
+            if (DataContract.Project.Instance.IsInvitationCard) // Only two sheets ( Front and Inside2 )
             {
                 DataContract.Project.Instance.Sheets[(int)DataContract.SheetEnum.Inside1] = new DataContract.Sheet();
                 DataContract.Project.Instance.Sheets[(int)DataContract.SheetEnum.Back] = new DataContract.Sheet();
